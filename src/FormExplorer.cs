@@ -1164,7 +1164,7 @@ namespace callalio.explorer.windows
                 case "favorite_add":
 
                     FormFav lForm = new FormFav(ClassGlobal.getLink(e.Node)); 
-                    lForm.ShowDialog(this);
+                    if (lForm.ShowDialog(this) == DialogResult.OK) TreeView_FavoriteReload(e.Node);
                     break;
 
                 case "favorite":
