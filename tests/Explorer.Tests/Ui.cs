@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using callalio.explorer.windows.Classes;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace callalio.explorer.windows.Tests
+{
+    /// <summary>
+    /// Drives the program's forms from a test: private members by name, the message loop until a
+    /// condition holds, and modal dialogs answered by a timer.
+    /// </summary>
+    static class Ui
+    {
+        public const string Instance = "http://localhost";
+
+        static Ui()
+        {
+            ClassGlobal.doInit();
+        }
+
+        public static void Start()
+        {
+            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        public static ClassLink Link(string iPassword = "admin")
+        {
+            Start();
+            var lLink = new ClassLink();
+            lLink.doAdd(Instance, "admin", iPassword);
+            return lLink;
+        }
+
+        public static T Get<T>(object iObject, string iName)
+        {
+            for (var t = iObject.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(iName, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(iObject);
+            }
+            throw new MissingFieldException(iObject.GetType().Name, iName);
+        }
+
+        public static object Call(object iObject, string iName, params object[] iArgs)
+        {
+            var m = iObject.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == iName && x.GetParameters().Length == iArgs.Length);
+            return m.Invoke(iObject, iArgs);
+        }
+
+        /// <summary>
+        /// Calls a form's shared click handler as the program does, with one of its menu items as sender.
+        /// </summary>
+        public static void Click(object iForm, string iHandler, string iSender)
+        {
+            Call(iForm, iHandler, Get<object>(iForm, iSender), EventArgs.Empty);
+        }
+
+        public static void Wait(Func<bool> iDone, int iSeconds = 30)
+        {
+            var lEnd = DateTime.Now.AddSeconds(iSeconds);
+            while (!iDone())
+            {
+                if (lEnd < DateTime.Now) throw new TimeoutException("Condition not met in time");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>
+        /// Answers the next modal form of type T (MessageBoxForm for a message box) with iAnswer while
+        /// the code under test waits in ShowDialog. Returns the text it showed.
+        /// </summary>
+        public static Func<string> OnDialog(string iType, Action<Form> iAnswer)
+        {
+            string lText = null;
+            var lTimer = new System.Windows.Forms.Timer { Interval = 100 };
+            lTimer.Tick += (s, e) =>
+            {
+                var lForm = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == iType && f.Visible);
+                if (lForm == null) return;
+                lTimer.Stop();
+                lText = string.Join(" ", lForm.Controls.Cast<Control>().Select(c => c.Text)) + " " + (lForm.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(lForm) ?? "");
+                iAnswer(lForm);
+            };
+            lTimer.Start();
+            return () => lText;
+        }
+
+        public static Func<string> OnMessage()
+        {
+            return OnDialog("MessageBoxForm", f => f.Close());
+        }
+    }
+}
