@@ -247,7 +247,7 @@ namespace callalio.explorer.windows
                         {
                             break;
                         }
-                    case "Chrome":
+                    case "chromes":
                         {
                             var lNodeServer = TreeView.SelectedNode.Parent;
                             // Find(...)[0] throws if the server node has no "Chrome" group, so
@@ -309,6 +309,8 @@ namespace callalio.explorer.windows
                             break;
                         }
                     case "table":
+                    case "favorit":
+                    case "item":
                         {
                             Clipboard.SetText(TreeView.SelectedNode.ToolTipText);
                             break;
@@ -514,7 +516,7 @@ namespace callalio.explorer.windows
                         }
                 }
 
-            if (sender == doBrowser)
+            if (sender == doBrowser || sender == doBrowers)
             {
                 var lForm = new FormBrowser();
                 lForm.Show();
@@ -934,7 +936,7 @@ namespace callalio.explorer.windows
             // loaded.
             int fNodeIndex = pNode.Nodes.IndexOfKey("Favorites");
             pNode.Nodes[fNodeIndex].Nodes.Clear();
-            pNode.Nodes[fNodeIndex].Nodes.Add(ClassGlobal.getNode("New favorite", "Create favorit", "favorit_new", "star_yellow_add"));
+            pNode.Nodes[fNodeIndex].Nodes.Add(ClassGlobal.getNode("New favorite", "Create favorit", "favorite_add", "star_yellow_add"));
 
             foreach (ClassFav lFav in pLink.Favorites)
             {

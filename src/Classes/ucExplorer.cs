@@ -124,6 +124,7 @@ namespace callalio.explorer.windows.Classes
                 switch (ViewMode)
                 {
                     case ViewModeList.List:
+                        setSearch(null);
                         break;
                     case ViewModeList.Tree:
                         Tree.BeginUpdate();
@@ -200,7 +201,12 @@ namespace callalio.explorer.windows.Classes
         private void BWSync_DoWork(object sender, DoWorkEventArgs e)
         {
             // The data source follows ViewMode at the time the worker runs. If getList or getTree
-            // returns false, the previous items stay and are shown again on completion.
+            // returns false, the previous items stay and are shown again on completion. A link
+            // made by ClassGlobal.doLinks has no cache yet, so it is loaded first.
+            if (Server != null && Server.cache == null)
+            {
+                Server.doLoad(false);
+            }
             switch (ViewMode)
             {
                 case ViewModeList.List:
@@ -305,7 +311,7 @@ namespace callalio.explorer.windows.Classes
                     // The cap is checked before each row is matched. Once FindMax results exist,
                     // one warning node is appended and the scan stops, giving FindMax + 1 child
                     // nodes.
-                    if (ViewMode == ViewModeList.Tree && Properties.Settings.Default.FindMax <= tRootFind.Nodes.Count)
+                    if (Properties.Settings.Default.FindMax <= tRootFind.Nodes.Count)
                     {
                         TreeNode tnItem = new TreeNode();
                         tnItem.Text = "To many results";
@@ -320,20 +326,14 @@ namespace callalio.explorer.windows.Classes
                     // So "Inc" finds "incident" but not "Incident".
                     if (vTable["name"].ToString().Contains(vFindStr.ToLower()))
                     {
-                        // Nodes are collected only in Tree view. In List view the root stays
-                        // empty, gets the not-found node, and BWFind_ProgressChanged ignores it.
-                        switch (ViewMode)
-                        {
-                            case ViewModeList.Tree:
-                                TreeNode tnItem = new TreeNode();
-                                tnItem.Text = vTable["name"].ToString();
-                                tnItem.Tag = new ClassTable(vTable);
-                                tnItem.ImageKey = "element";
-                                tnItem.SelectedImageKey = "element";
-                                tnItem.ToolTipText = vTable["name"].ToString();
-                                tRootFind.Nodes.Add(tnItem);
-                                break;
-                        }
+                        // The nodes serve both views: List view shows them in its Search group.
+                        TreeNode tnItem = new TreeNode();
+                        tnItem.Text = vTable["name"].ToString();
+                        tnItem.Tag = new ClassTable(vTable);
+                        tnItem.ImageKey = "element";
+                        tnItem.SelectedImageKey = "element";
+                        tnItem.ToolTipText = vTable["name"].ToString();
+                        tRootFind.Nodes.Add(tnItem);
                     }
                 }
                 if (tRootFind.Nodes.Count == 0)
@@ -358,6 +358,9 @@ namespace callalio.explorer.windows.Classes
         {
             switch (ViewMode)
             {
+                case ViewModeList.List:
+                    setSearch(e.UserState as TreeNode);
+                    break;
                 case ViewModeList.Tree:
                     Tree.BeginUpdate();
                     // The Find root is recognised by its text at index 0. Removing it before
@@ -370,6 +373,35 @@ namespace callalio.explorer.windows.Classes
                     Tree.EndUpdate();
                     break;
             }
+        }
+        /// <summary>
+        /// Replaces the items of the list's Search group with the children of iFind; null only
+        /// empties it. Only table items carry a tooltip, which Copy, Properties and View need.
+        /// </summary>
+        private void setSearch(TreeNode iFind)
+        {
+            ListViewGroup vSearch = List.Groups.Cast<ListViewGroup>().FirstOrDefault(g => g.Header == "Search");
+            if (vSearch == null)
+            {
+                return;
+            }
+            List.BeginUpdate();
+            foreach (ListViewItem vItem in vSearch.Items.Cast<ListViewItem>().ToArray())
+            {
+                List.Items.Remove(vItem);
+            }
+            if (iFind != null)
+            {
+                foreach (TreeNode vNode in iFind.Nodes)
+                {
+                    ListViewItem vItem = new ListViewItem(vNode.Text);
+                    vItem.Tag = vNode.Tag as ClassTable;
+                    vItem.ToolTipText = vNode.Tag is ClassTable ? vNode.ToolTipText : "";
+                    vItem.Group = vSearch;
+                    List.Items.Add(vItem);
+                }
+            }
+            List.EndUpdate();
         }
         private void BWFind_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {

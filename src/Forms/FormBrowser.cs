@@ -409,7 +409,19 @@ namespace callalio.explorer.windows.Forms
 
             if (sender == this.doGridExpotAs || sender == this.doExportAs)
             {
-                this.exportFileDialog.ShowDialog();
+                if (this.exportFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    using (DataSet tDataSetFile = new DataSet())
+                    {
+                        tDataSetFile.Tables.Add(this.GridCurrent.Data.Copy());
+                        tDataSetFile.WriteXml(this.exportFileDialog.FileName);
+                    }
+                }
+            }
+
+            if (sender == this.doClose)
+            {
+                this.Close();
             }
         }
 

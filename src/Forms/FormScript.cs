@@ -251,6 +251,28 @@ namespace callalio.explorer.windows.Forms {
       if (sender == doExit) {
         Close();
       }
+      if (sender == doFindClear) {
+        FindText.Clear();
+        FindText.Focus();
+        Explorer.clearFind();
+      }
+      if (sender == doFindPasteGo) {
+        FindText.Text = Clipboard.GetText();
+        Explorer.setFind(FindText.Text);
+      }
+      if (sender == doFindActive) {
+        Properties.Settings.Default.FindActive = !Properties.Settings.Default.FindActive;
+        Properties.Settings.Default.Save();
+      }
+      if (sender == doStop || sender == doMenuStop) {
+        // Stopping ends the browser session, as closing the window does, and keeps the window.
+        if (BWScript.IsBusy && MessageBox.Show("Stop active script and exit?", "Question", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
+          return;
+        if (Script != null) {
+          Script.Dispose();
+          Script = null;
+        }
+      }
     }
     private void FormScript_FormClosing(object sender, FormClosingEventArgs e) {
       // Answering No cancels the close and keeps the connection open.
@@ -316,7 +338,8 @@ namespace callalio.explorer.windows.Forms {
         // When setError returns true, the session is dropped and rebuilt before reconnecting.
         if (ActiveEditor().setError(err)) {
           if (MessageBox.Show("You have to connect!" + Environment.NewLine + "Do you want?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
-            Script.Destroy(false);
+            if (Script != null)
+              Script.Destroy(false);
             Script = null;
             action_click(doConnect, new EventArgs());
           }
@@ -342,6 +365,8 @@ namespace callalio.explorer.windows.Forms {
       }
     }
     private void TreeSearch_TextChanged(object sender, EventArgs e) {
+      if (Properties.Settings.Default.FindActive)
+        Explorer.setFind(FindText.Text);
     }
 
     private void tabControl2_SelectedIndexChanged(object sender, EventArgs e) {

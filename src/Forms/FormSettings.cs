@@ -34,7 +34,7 @@ namespace callalio.explorer.windows.Forms
             global::callalio.explorer.windows.Properties.Settings.Default.ViewTreeView = cViewTreeView.Checked;
             global::callalio.explorer.windows.Properties.Settings.Default.ViewMenuLock = cViewMenuLock.Checked;
             global::callalio.explorer.windows.Properties.Settings.Default.ViewMinOnClose = cViewMinOnClose.Checked;
-            global::callalio.explorer.windows.Properties.Settings.Default.ViewMode = cViewMode.Text;
+            global::callalio.explorer.windows.Properties.Settings.Default.ViewMode = cViewMode.Text.ToLower();
             global::callalio.explorer.windows.Properties.Settings.Default.Save();
         }
 
