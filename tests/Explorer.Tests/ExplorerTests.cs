@@ -110,5 +110,161 @@ namespace callalio.explorer.windows.Tests
                 Assert.Equal("tablefolder", lTables.Nodes.Cast<TreeNode>().Single(n => n.Text == "cmdb").Tag);
             }
         }
+
+        static void Select(FormExplorer iForm, TreeNode iNode)
+        {
+            Ui.Get<TreeView>(iForm, "TreeView").SelectedNode = iNode;
+        }
+
+        [Fact]
+        public void LinkProperties_RenameIsSaved_DeleteRemovesLink()
+        {
+            TreeNode lLink;
+            using (var lForm = Loaded(out lLink))
+            {
+                Select(lForm, lLink);
+                Ui.OnDialog("FormLinkProp", f => { Ui.Get<TextBox>(f, "Caption").Text = "renamed"; Ui.Click(f, "doSave_Click", "doSave"); });
+                Ui.Click(lForm, "action_click", "TreeMenuProp");
+                Assert.Equal("renamed", lLink.Text);
+                ClassGlobal.doInit();
+                Assert.Contains(ClassGlobal.doLinks(), n => n.Text == "renamed");
+
+                Ui.OnDialog("FormLinkProp", f => Ui.Click(f, "doDelete_Click", "doDelete"));
+                Ui.Click(lForm, "action_click", "TreeMenuProp");
+                Assert.Null(lLink.TreeView);
+                ClassGlobal.doInit();
+                Assert.Empty(ClassGlobal.doLinks());
+            }
+        }
+
+        [Fact]
+        public void FindTables_PrefixAnywhereExact_NotFound_AndClear()
+        {
+            TreeNode lLink;
+            using (var lForm = Loaded(out lLink))
+            {
+                var lText = Ui.Get<ToolStripTextBox>(lForm, "FindText");
+                Func<string, string[]> lFind = (iText) =>
+                {
+                    lText.Text = iText;
+                    Ui.Click(lForm, "Find_Click", "doFind");
+                    return lLink.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text).Prepend(lLink.Nodes[0].Text).ToArray();
+                };
+                Assert.Equal(new[] { "Found (2)", "cmdb_ci", "cmdb_ci_server" }, lFind("cmdb"));
+                Assert.Equal(new[] { "Found (1)", "cmdb_ci_server" }, lFind("*server"));
+                Assert.Equal(new[] { "Found (1)", "cmdb_ci" }, lFind("=cmdb_ci"));
+                Assert.Equal(new[] { "Found", "Not found: zzz" }, lFind("zzz"));
+                Assert.Equal("warning", lLink.Nodes[0].Nodes[0].ImageKey);
+
+                Ui.Click(lForm, "Find_Click", "doFindClear");
+                Assert.Equal("", lText.Text);
+                Assert.Equal("Favorites", lLink.Nodes[0].Text);
+
+                Clipboard.SetText("sys_");
+                Ui.Click(lForm, "Find_Click", "doFindPasteGo");
+                Assert.Equal("Found (5)", lLink.Nodes[0].Text);
+            }
+        }
+
+        [Fact]
+        public void Favorites_StarToggles_NewFavoriteDialogAdds_AndTheyComeBack()
+        {
+            TreeNode lLink;
+            using (var lForm = Loaded(out lLink))
+            {
+                var lFavorites = lLink.Nodes["Favorites"];
+                Select(lForm, Table(lLink, "incident"));
+                Ui.Click(lForm, "action_click", "TreeMenuFav");
+                Assert.Equal(new[] { "New favorite", "incident" }, lFavorites.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Ui.Click(lForm, "action_click", "TreeMenuFav");
+                Assert.Single(lFavorites.Nodes);
+
+                // The rebuilt "New favorite" node still opens the dialog, which adds the picked table.
+                var lNew = lFavorites.Nodes[0];
+                Assert.Equal("favorite_add", ClassGlobal.getType(lNew));
+                Ui.OnDialog("FormFav", f =>
+                {
+                    var lList = Ui.Get<ListView>(Ui.Get<ucExplorer>(f, "Explorer"), "List");
+                    Ui.Wait(() => lList.Items.Cast<ListViewItem>().Any(i => i.ToolTipText == "problem"));
+                    lList.Items.Cast<ListViewItem>().First(i => i.ToolTipText == "problem").Selected = true;
+                    Ui.Click(f, "doSave_Click", "doSave");
+                });
+                Ui.Call(lForm, "TreeView_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(lNew, MouseButtons.Left, 2, 0, 0));
+                Assert.Equal(new[] { "New favorite", "problem" }, lFavorites.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            }
+            ClassGlobal.doInit();
+            var lSaved = (ClassLink)ClassGlobal.doLinks().Single(n => n.Text == "localhost").Tag;
+            Assert.Equal("problem", ((ClassTable)lSaved.Favorites.Single().Tag).name);
+        }
+
+        [Fact]
+        public void TableNode_LoadsFieldsUiActionsAndBusinessRules()
+        {
+            TreeNode lLink;
+            using (var lForm = Loaded(out lLink))
+            {
+                var lTable = Table(lLink, "incident");
+                Ui.Call(lForm, "TreeView_TableReload", lTable, true);
+                Ui.Wait(() => lTable.Nodes.Count == 3);
+                Assert.Equal(new[] { "Fields", "UI Action", "Business Rule" }, lTable.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { "caller_id", "number", "sys_id", "u_category" }, lTable.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal("Resolve", lTable.Nodes[1].Nodes[0].Text);
+                Assert.Equal("sys_script", ((ClassItem)lTable.Nodes[2].Nodes[0].Tag).kind);
+            }
+        }
+
+        [Fact]
+        public void TableProperties_ShowDefinitionFieldsAndDependencies()
+        {
+            TreeNode lLink;
+            using (var lForm = Loaded(out lLink))
+            {
+                Select(lForm, Table(lLink, "incident"));
+                Ui.Click(lForm, "action_click", "TreeMenuProp");
+                var lProp = Application.OpenForms.OfType<FormTableProp>().Single();
+                Ui.Wait(() => Ui.Get<Button>(lProp, "doRefresh").Tag == null);
+                Assert.Equal("incident - table", lProp.Text);
+                Assert.Contains(Ui.Get<ListView>(lProp, "ListProp").Items.Cast<ListViewItem>(), i => i.Text == "label" && i.SubItems[1].Text == "Incident");
+                var lFields = Ui.Get<ListView>(lProp, "ListFields").Items.Cast<ListViewItem>().ToList();
+                Assert.Equal(new[] { "caller_id", "number", "sys_id", "u_category" }, lFields.Select(i => i.Text));
+                Assert.Equal("System", lFields[2].Group.Header);
+                Assert.Equal("User", lFields[3].Group.Header);
+                Assert.Equal(new[] { "Fields", "UI Action", "Business Rule" }, Ui.Get<TreeView>(lProp, "ListDep").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                lProp.Close();
+            }
+        }
+
+        [Fact]
+        public void RecordWindow_SavesEditedScriptToTheInstance()
+        {
+            TreeNode lLink;
+            using (var lForm = Loaded(out lLink))
+            {
+                var lTable = Table(lLink, "task");
+                Ui.Call(lForm, "TreeView_TableReload", lTable, true);
+                Ui.Wait(() => lTable.Nodes.Count == 3);
+                var lRule = lTable.Nodes[2].Nodes[0];
+                Ui.Call(lForm, "TreeView_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(lRule, MouseButtons.Left, 2, 0, 0));
+                var lView = Application.OpenForms.OfType<FormView>().Single();
+                var lSave = Ui.Get<Button>(lView, "doSave");
+                Ui.Wait(() => lSave.Enabled);
+                var lTab = Ui.Get<TabControl>(lView, "tabControl1").TabPages[0];
+                Assert.Equal("script", lTab.Text);
+                var lEditor = (ucScript)lTab.Controls[0];
+                Func<object> lStored = () => ClassGlobal.getWebRow(ClassGlobal.getLink(lLink), "{link}/api/now/table/sys_script/s02")["script"];
+                Assert.Equal(lStored(), lEditor.getText());
+
+                var lEdited = "gs.print('" + Guid.NewGuid() + "');\n\"quoted\"";
+                Ui.Get<ScintillaNET.Scintilla>(lEditor, "Editor").Text = lEdited;
+                Assert.Equal("* Close child tasks", lView.Text);
+                Ui.Click(lView, "Action_Click", "doSave");
+                Ui.Wait(() => lView.Text == "Close child tasks" && lSave.Enabled);
+                Assert.Equal(lEdited, lStored());
+
+                Ui.Click(lView, "Action_Click", "MenuCopyName");
+                Assert.Equal("Close child tasks", Clipboard.GetText());
+                lView.Close();
+            }
+        }
     }
 }
