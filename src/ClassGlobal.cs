@@ -81,6 +81,9 @@ namespace callalio.explorer.windows
 
         public static void doOpenURL(String iURL)
         {
+            // Mono's shell execute does not pass a URL on to xdg-open, so off Windows it is
+            // handed to xdg-open directly.
+            if (Environment.OSVersion.Platform == PlatformID.Unix) { System.Diagnostics.Process.Start("xdg-open", iURL); return; }
             System.Diagnostics.Process.Start(iURL);
         }
         public static DataTable doConnect(ClassLink iLink)

@@ -266,5 +266,134 @@ namespace callalio.explorer.windows.Tests
                 lView.Close();
             }
         }
+
+        /// <summary>
+        /// Mono hands a URL to xdg-open, which without a display opens it with $BROWSER: here a
+        /// script that writes the URL to a file.
+        /// </summary>
+        static string Opened(Action iOpen)
+        {
+            var lOut = Path.GetTempPath() + Guid.NewGuid();
+            var lScript = lOut + ".sh";
+            File.WriteAllText(lScript, "#!/bin/sh\necho \"$1\" > " + lOut + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + lScript).WaitForExit();
+            var lDisplay = Environment.GetEnvironmentVariable("DISPLAY");
+            Environment.SetEnvironmentVariable("BROWSER", lScript);
+            Environment.SetEnvironmentVariable("DISPLAY", null);
+            try { iOpen(); }
+            finally { Environment.SetEnvironmentVariable("DISPLAY", lDisplay); }
+            Ui.Wait(() => File.Exists(lOut) && File.ReadAllText(lOut).EndsWith("\n"));
+            return File.ReadAllText(lOut).Trim();
+        }
+
+        [Fact]
+        public void ViewInBrowser_OpensTheInstancePages()
+        {
+            TreeNode lLink;
+            using (var lForm = Loaded(out lLink))
+            {
+                Select(lForm, lLink);
+                Assert.Equal("http://localhost", Opened(() => Ui.Click(lForm, "action_click", "TreeMenuView")));
+                var lTable = Table(lLink, "incident");
+                Select(lForm, lTable);
+                Assert.Equal("http://localhost/incident_list.do", Opened(() => Ui.Click(lForm, "action_click", "TreeMenuView")));
+
+                Ui.Call(lForm, "TreeView_TableReload", lTable, true);
+                Ui.Wait(() => lTable.Nodes.Count == 3);
+                Select(lForm, lTable.Nodes[1].Nodes[0]);
+                Assert.Equal("http://localhost/sys_ui_action.do?sys_id=a01", Opened(() => Ui.Click(lForm, "action_click", "TreeMenuView")));
+
+                var lProp = new FormTableProp((ClassTable)lTable.Tag, ClassGlobal.getLink(lLink));
+                Assert.Equal("http://localhost/sys_db_object_list.do?sysparm_query=name=incident", Opened(() => Ui.Call(lProp, "doViewConfig_LinkClicked", null, null)));
+                Ui.Wait(() => Ui.Get<Button>(lProp, "doRefresh").Tag == null);
+                lProp.Dispose();
+            }
+        }
+
+        [Fact]
+        public void Copy_PutsTableFavoriteAndRecordNamesOnTheClipboard()
+        {
+            TreeNode lLink;
+            using (var lForm = Loaded(out lLink))
+            {
+                var lTable = Table(lLink, "incident");
+                Select(lForm, lTable);
+                Ui.Click(lForm, "action_click", "TreeMenuFav");
+                foreach (var lNode in new[] { lTable, lLink.Nodes["Favorites"].Nodes[1] })
+                {
+                    Clipboard.SetText("none");
+                    Select(lForm, lNode);
+                    Ui.Click(lForm, "action_click", "TreeMenuCopy");
+                    Assert.Equal("incident", Clipboard.GetText());
+                }
+                Ui.Call(lForm, "TreeView_TableReload", lTable, true);
+                Ui.Wait(() => lTable.Nodes.Count == 3);
+                Select(lForm, lTable.Nodes[2].Nodes[0]);
+                Ui.Click(lForm, "action_click", "TreeMenuCopy");
+                Assert.Equal("Set incident number", Clipboard.GetText());
+            }
+        }
+
+        [Fact]
+        public void Settings_AndViewMenu_AreSaved()
+        {
+            using (var lSettings = new FormSettings())
+            {
+                Ui.Get<ComboBox>(lSettings, "cViewMode").SelectedItem = "Tree";
+                Ui.Get<CheckBox>(lSettings, "cViewMinOnClose").Checked = true;
+                Ui.Click(lSettings, "Action_Click", "doSave");
+                Assert.Equal(DialogResult.OK, lSettings.DialogResult);
+            }
+            Settings.Default.Reload();
+            Assert.Equal("tree", Settings.Default.ViewMode);
+            Assert.True(Settings.Default.ViewMinOnClose);
+            Assert.Equal(ucExplorer.ViewModeList.Tree, new ucExplorer().ViewMode);
+            Settings.Default.ViewMinOnClose = false;
+            Settings.Default.ViewMode = "list";
+
+            using (var lForm = new FormExplorer())
+            {
+                lForm.Show();
+                var lStatus = Ui.Get<StatusStrip>(lForm, "statusStrip");
+                Ui.Click(lForm, "action_click", "doViewStatusbar");
+                Assert.False(lStatus.Visible);
+                Assert.False(Settings.Default.ViewStatusBar);
+                Ui.Click(lForm, "action_click", "doViewTreeTables");
+                Assert.True(Settings.Default.ViewTreeView);
+
+                var lMenu = Ui.Get<MenuStrip>(lForm, "menuStrip");
+                Ui.Call(lForm, "FormExplorer_KeyDown", lForm, new KeyEventArgs(Keys.Alt | Keys.Menu));
+                Assert.True(lMenu.Visible);
+                Assert.True(Settings.Default.ViewMenuShow);
+                Ui.Click(lForm, "action_click", "doViewMenuLock");
+                Ui.Call(lForm, "FormExplorer_KeyDown", lForm, new KeyEventArgs(Keys.Alt | Keys.Menu));
+                Assert.True(lMenu.Visible);
+            }
+            Settings.Default.Reload();
+            Assert.True(Settings.Default.ViewMenuLock);
+            Settings.Default.Reset();
+        }
+
+        [Fact]
+        public void Tray_HidesOnClose_RestoresOnDoubleClick_AndOpensWindows()
+        {
+            Settings.Default.ViewMinOnClose = true;
+            using (var lForm = new FormExplorer())
+            {
+                lForm.Show();
+                lForm.Close();
+                Assert.False(lForm.Visible);
+                Assert.False(lForm.IsDisposed);
+                Ui.Call(lForm, "sysTrayIcon_DoubleClick", null, EventArgs.Empty);
+                Assert.True(lForm.Visible);
+
+                Ui.Click(lForm, "action_click", "doBrowers");
+                Ui.Click(lForm, "action_click", "doScriptTray");
+                var lOpened = Application.OpenForms.Cast<Form>().Where(f => f is FormBrowser || f is FormScript).ToList();
+                Assert.Equal(2, lOpened.Count);
+                lOpened.ForEach(f => f.Dispose());
+            }
+            Settings.Default.ViewMinOnClose = false;
+        }
     }
 }
