@@ -12,6 +12,15 @@ namespace callalio.explorer.windows.Properties
             get { return defaultInstance; }
         }
 
+        public override void Save()
+        {
+            // Mono saves a setting that still holds its default as an empty value, which reads
+            // back empty on the next start; assigning each its own value first keeps it.
+            foreach (global::System.Configuration.SettingsProperty lProperty in Properties)
+                this[lProperty.Name] = this[lProperty.Name];
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("{0}/api/now/table/sys_user?sysparm_limit=1")]
         public string LinkConnect

@@ -12,26 +12,6 @@ namespace callalio.explorer.windows.Tests
 {
     public class ExplorerTests
     {
-        /// <summary>
-        /// The main window with the saved link loaded from the instance, as expanding it does.
-        /// </summary>
-        static FormExplorer Loaded(out TreeNode oLink)
-        {
-            ClassGlobal.doLinkSync(Ui.Link());
-            var lForm = new FormExplorer();
-            lForm.Show();
-            oLink = Ui.Get<TreeView>(lForm, "TreeView").Nodes.Cast<TreeNode>().Single(n => n.Text == "localhost");
-            Ui.Call(lForm, "TreeView_LinkReload", oLink, true);
-            var lNode = oLink;
-            Ui.Wait(() => lNode.ImageKey == "server_ok" && lNode.Nodes["Objects"].Nodes[0].Text == "Tables");
-            return lForm;
-        }
-
-        static TreeNode Table(TreeNode iLink, string iName)
-        {
-            return iLink.Nodes["Objects"].Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == iName);
-        }
-
         [Fact]
         public void Start_CreatesExplorerXml_AndListsSavedLinks()
         {
@@ -94,10 +74,10 @@ namespace callalio.explorer.windows.Tests
             File.WriteAllText(lFolder + "hello.js", "gs.print('hello');");
             Settings.Default.ViewTreeView = false;
             TreeNode lLink;
-            using (Loaded(out lLink))
+            using (Ui.Loaded(out lLink))
             {
                 Assert.Equal(new[] { "Favorites", "Objects", "Sandbox", "Scripts" }, lLink.Nodes.Cast<TreeNode>().Select(n => n.Text));
-                Assert.NotNull(Table(lLink, "cmdb_ci_server").Tag as ClassTable);
+                Assert.NotNull(Ui.Table(lLink, "cmdb_ci_server").Tag as ClassTable);
                 Assert.Contains(lLink.Nodes["Scripts"].Nodes.Cast<TreeNode>(), n => n.Text == "hello");
 
                 // Tree view splits the names on '_': cmdb > cmdb_ci > cmdb_ci_server.
@@ -111,18 +91,13 @@ namespace callalio.explorer.windows.Tests
             }
         }
 
-        static void Select(FormExplorer iForm, TreeNode iNode)
-        {
-            Ui.Get<TreeView>(iForm, "TreeView").SelectedNode = iNode;
-        }
-
         [Fact]
         public void LinkProperties_RenameIsSaved_DeleteRemovesLink()
         {
             TreeNode lLink;
-            using (var lForm = Loaded(out lLink))
+            using (var lForm = Ui.Loaded(out lLink))
             {
-                Select(lForm, lLink);
+                Ui.Select(lForm, lLink);
                 Ui.OnDialog("FormLinkProp", f => { Ui.Get<TextBox>(f, "Caption").Text = "renamed"; Ui.Click(f, "doSave_Click", "doSave"); });
                 Ui.Click(lForm, "action_click", "TreeMenuProp");
                 Assert.Equal("renamed", lLink.Text);
@@ -141,7 +116,7 @@ namespace callalio.explorer.windows.Tests
         public void FindTables_PrefixAnywhereExact_NotFound_AndClear()
         {
             TreeNode lLink;
-            using (var lForm = Loaded(out lLink))
+            using (var lForm = Ui.Loaded(out lLink))
             {
                 var lText = Ui.Get<ToolStripTextBox>(lForm, "FindText");
                 Func<string, string[]> lFind = (iText) =>
@@ -170,10 +145,10 @@ namespace callalio.explorer.windows.Tests
         public void Favorites_StarToggles_NewFavoriteDialogAdds_AndTheyComeBack()
         {
             TreeNode lLink;
-            using (var lForm = Loaded(out lLink))
+            using (var lForm = Ui.Loaded(out lLink))
             {
                 var lFavorites = lLink.Nodes["Favorites"];
-                Select(lForm, Table(lLink, "incident"));
+                Ui.Select(lForm, Ui.Table(lLink, "incident"));
                 Ui.Click(lForm, "action_click", "TreeMenuFav");
                 Assert.Equal(new[] { "New favorite", "incident" }, lFavorites.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Ui.Click(lForm, "action_click", "TreeMenuFav");
@@ -201,9 +176,9 @@ namespace callalio.explorer.windows.Tests
         public void TableNode_LoadsFieldsUiActionsAndBusinessRules()
         {
             TreeNode lLink;
-            using (var lForm = Loaded(out lLink))
+            using (var lForm = Ui.Loaded(out lLink))
             {
-                var lTable = Table(lLink, "incident");
+                var lTable = Ui.Table(lLink, "incident");
                 Ui.Call(lForm, "TreeView_TableReload", lTable, true);
                 Ui.Wait(() => lTable.Nodes.Count == 3);
                 Assert.Equal(new[] { "Fields", "UI Action", "Business Rule" }, lTable.Nodes.Cast<TreeNode>().Select(n => n.Text));
@@ -217,9 +192,9 @@ namespace callalio.explorer.windows.Tests
         public void TableProperties_ShowDefinitionFieldsAndDependencies()
         {
             TreeNode lLink;
-            using (var lForm = Loaded(out lLink))
+            using (var lForm = Ui.Loaded(out lLink))
             {
-                Select(lForm, Table(lLink, "incident"));
+                Ui.Select(lForm, Ui.Table(lLink, "incident"));
                 Ui.Click(lForm, "action_click", "TreeMenuProp");
                 var lProp = Application.OpenForms.OfType<FormTableProp>().Single();
                 Ui.Wait(() => Ui.Get<Button>(lProp, "doRefresh").Tag == null);
@@ -238,9 +213,9 @@ namespace callalio.explorer.windows.Tests
         public void RecordWindow_SavesEditedScriptToTheInstance()
         {
             TreeNode lLink;
-            using (var lForm = Loaded(out lLink))
+            using (var lForm = Ui.Loaded(out lLink))
             {
-                var lTable = Table(lLink, "task");
+                var lTable = Ui.Table(lLink, "task");
                 Ui.Call(lForm, "TreeView_TableReload", lTable, true);
                 Ui.Wait(() => lTable.Nodes.Count == 3);
                 var lRule = lTable.Nodes[2].Nodes[0];
@@ -290,17 +265,17 @@ namespace callalio.explorer.windows.Tests
         public void ViewInBrowser_OpensTheInstancePages()
         {
             TreeNode lLink;
-            using (var lForm = Loaded(out lLink))
+            using (var lForm = Ui.Loaded(out lLink))
             {
-                Select(lForm, lLink);
+                Ui.Select(lForm, lLink);
                 Assert.Equal("http://localhost", Opened(() => Ui.Click(lForm, "action_click", "TreeMenuView")));
-                var lTable = Table(lLink, "incident");
-                Select(lForm, lTable);
+                var lTable = Ui.Table(lLink, "incident");
+                Ui.Select(lForm, lTable);
                 Assert.Equal("http://localhost/incident_list.do", Opened(() => Ui.Click(lForm, "action_click", "TreeMenuView")));
 
                 Ui.Call(lForm, "TreeView_TableReload", lTable, true);
                 Ui.Wait(() => lTable.Nodes.Count == 3);
-                Select(lForm, lTable.Nodes[1].Nodes[0]);
+                Ui.Select(lForm, lTable.Nodes[1].Nodes[0]);
                 Assert.Equal("http://localhost/sys_ui_action.do?sys_id=a01", Opened(() => Ui.Click(lForm, "action_click", "TreeMenuView")));
 
                 var lProp = new FormTableProp((ClassTable)lTable.Tag, ClassGlobal.getLink(lLink));
@@ -314,21 +289,21 @@ namespace callalio.explorer.windows.Tests
         public void Copy_PutsTableFavoriteAndRecordNamesOnTheClipboard()
         {
             TreeNode lLink;
-            using (var lForm = Loaded(out lLink))
+            using (var lForm = Ui.Loaded(out lLink))
             {
-                var lTable = Table(lLink, "incident");
-                Select(lForm, lTable);
+                var lTable = Ui.Table(lLink, "incident");
+                Ui.Select(lForm, lTable);
                 Ui.Click(lForm, "action_click", "TreeMenuFav");
                 foreach (var lNode in new[] { lTable, lLink.Nodes["Favorites"].Nodes[1] })
                 {
                     Clipboard.SetText("none");
-                    Select(lForm, lNode);
+                    Ui.Select(lForm, lNode);
                     Ui.Click(lForm, "action_click", "TreeMenuCopy");
                     Assert.Equal("incident", Clipboard.GetText());
                 }
                 Ui.Call(lForm, "TreeView_TableReload", lTable, true);
                 Ui.Wait(() => lTable.Nodes.Count == 3);
-                Select(lForm, lTable.Nodes[2].Nodes[0]);
+                Ui.Select(lForm, lTable.Nodes[2].Nodes[0]);
                 Ui.Click(lForm, "action_click", "TreeMenuCopy");
                 Assert.Equal("Set incident number", Clipboard.GetText());
             }

@@ -37,6 +37,31 @@ namespace callalio.explorer.windows.Tests
             return lLink;
         }
 
+        /// <summary>
+        /// The main window with the saved link loaded from the instance, as expanding it does.
+        /// </summary>
+        public static FormExplorer Loaded(out TreeNode oLink)
+        {
+            ClassGlobal.doLinkSync(Link());
+            var lForm = new FormExplorer();
+            lForm.Show();
+            oLink = Get<TreeView>(lForm, "TreeView").Nodes.Cast<TreeNode>().Single(n => n.Text == "localhost");
+            Call(lForm, "TreeView_LinkReload", oLink, true);
+            var lNode = oLink;
+            Wait(() => lNode.ImageKey == "server_ok" && lNode.Nodes["Objects"].Nodes[0].Text == "Tables");
+            return lForm;
+        }
+
+        public static TreeNode Table(TreeNode iLink, string iName)
+        {
+            return iLink.Nodes["Objects"].Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == iName);
+        }
+
+        public static void Select(FormExplorer iForm, TreeNode iNode)
+        {
+            Get<TreeView>(iForm, "TreeView").SelectedNode = iNode;
+        }
+
         public static T Get<T>(object iObject, string iName)
         {
             for (var t = iObject.GetType(); t != null; t = t.BaseType)
@@ -91,6 +116,18 @@ namespace callalio.explorer.windows.Tests
             };
             lTimer.Start();
             return () => lText;
+        }
+
+        /// <summary>
+        /// Clicks the button with that text anywhere on the form, as in Mono's file dialogs.
+        /// </summary>
+        public static void Press(Control iParent, string iText)
+        {
+            foreach (Control lControl in iParent.Controls)
+            {
+                if (lControl is Button && lControl.Text == iText) { ((Button)lControl).PerformClick(); return; }
+                Press(lControl, iText);
+            }
         }
 
         public static Func<string> OnMessage()
