@@ -53,7 +53,7 @@ namespace callalio.explorer.windows.Classes
             // to find the window.
             string loadingHTML = ClassGlobal.setTemp(UID + ".html", Resources.ChromeLoad.Replace("{UID}", UID));
 
-            this.driver.Navigate().GoToUrl(loadingHTML);
+            this.driver.Navigate().GoToUrl(new Uri(loadingHTML));
 
             this.setHwnd();
         }
