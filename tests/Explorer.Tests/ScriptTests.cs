@@ -92,6 +92,15 @@ namespace callalio.explorer.windows.Tests
             using (var lForm = new FormScript(lLink))
             {
                 lForm.Show();
+                // The explorer panel's find bar: paste and find fills the Search group, clear empties it.
+                var lList = Ui.Get<ListView>(Ui.Get<ucExplorer>(lForm, "Explorer"), "List");
+                Ui.Wait(() => lList.Items.Count == 10);
+                Clipboard.SetText("cmdb");
+                Ui.Click(lForm, "action_click", "doFindPasteGo");
+                Ui.Wait(() => lList.Groups[0].Items.Count == 2);
+                Ui.Click(lForm, "action_click", "doFindClear");
+                Ui.Wait(() => lList.Groups[0].Items.Count == 0);
+
                 Ui.Click(lForm, "action_click", "doConnect");
                 Assert.NotNull(Ui.Get<ClassNowScript>(lForm, "Script"));
 
