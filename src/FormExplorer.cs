@@ -847,7 +847,7 @@ namespace callalio.explorer.windows
                 fWorker.ReportProgress(60);
                 // Code 80 with a TreeNode replaces the "loading..." placeholder under Objects with
                 // the table tree.
-                fWorker.ReportProgress(80, fLink.doTableNode());
+                fWorker.ReportProgress(80, TreeView_TableEmpty(fLink.doTableNode()));
             };
             fWorker.ProgressChanged += (s, e) =>
             {
@@ -915,6 +915,19 @@ namespace callalio.explorer.windows
 
             };
             fWorker.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Gives every table node the "empty" placeholder first, so that expanding it loads the
+        /// table in TreeView_BeforeExpand.
+        /// </summary>
+        private TreeNode TreeView_TableEmpty(TreeNode iNode)
+        {
+            foreach (TreeNode lNode in iNode.Nodes)
+                TreeView_TableEmpty(lNode);
+            if (iNode.Tag is ClassTable)
+                iNode.Nodes.Insert(0, "empty");
+            return iNode;
         }
 
         private void TreeView_FavoriteReload(TreeNode iNode)
@@ -1136,7 +1149,11 @@ namespace callalio.explorer.windows
                 case "table":
                     if (0 < e.Node.Nodes.Count)
                         if (e.Node.Nodes[0].Text == "empty")
+                        {
+                            // Renamed as for a favourite, so that TreeView_TableReload removes it.
+                            e.Node.Nodes[0].Text = "Loading...";
                             TreeView_TableReload(e.Node);
+                        }
                     break;
 
                 case "favorit":

@@ -179,12 +179,19 @@ namespace callalio.explorer.windows.Tests
             using (var lForm = Ui.Loaded(out lLink))
             {
                 var lTable = Ui.Table(lLink, "incident");
-                Ui.Call(lForm, "TreeView_TableReload", lTable, true);
+                lTable.Expand();
                 Ui.Wait(() => lTable.Nodes.Count == 3);
                 Assert.Equal(new[] { "Fields", "UI Action", "Business Rule" }, lTable.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal(new[] { "caller_id", "number", "sys_id", "u_category" }, lTable.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
                 Assert.Equal("Resolve", lTable.Nodes[1].Nodes[0].Text);
                 Assert.Equal("sys_script", ((ClassItem)lTable.Nodes[2].Nodes[0].Tag).kind);
+
+                // Refresh reloads the groups in place.
+                lTable.Nodes[0].Nodes.Clear();
+                Ui.Select(lForm, lTable);
+                Ui.Click(lForm, "action_click", "TreeMenuRefresh");
+                Ui.Wait(() => lTable.Nodes.Count == 3 && lTable.Nodes[0].Nodes.Count == 4);
+                Assert.Equal(new[] { "Fields", "UI Action", "Business Rule" }, lTable.Nodes.Cast<TreeNode>().Select(n => n.Text));
             }
         }
 
@@ -216,7 +223,7 @@ namespace callalio.explorer.windows.Tests
             using (var lForm = Ui.Loaded(out lLink))
             {
                 var lTable = Ui.Table(lLink, "task");
-                Ui.Call(lForm, "TreeView_TableReload", lTable, true);
+                lTable.Expand();
                 Ui.Wait(() => lTable.Nodes.Count == 3);
                 var lRule = lTable.Nodes[2].Nodes[0];
                 Ui.Call(lForm, "TreeView_NodeMouseDoubleClick", null, new TreeNodeMouseClickEventArgs(lRule, MouseButtons.Left, 2, 0, 0));
@@ -273,7 +280,7 @@ namespace callalio.explorer.windows.Tests
                 Ui.Select(lForm, lTable);
                 Assert.Equal("http://localhost/incident_list.do", Opened(() => Ui.Click(lForm, "action_click", "TreeMenuView")));
 
-                Ui.Call(lForm, "TreeView_TableReload", lTable, true);
+                lTable.Expand();
                 Ui.Wait(() => lTable.Nodes.Count == 3);
                 Ui.Select(lForm, lTable.Nodes[1].Nodes[0]);
                 Assert.Equal("http://localhost/sys_ui_action.do?sys_id=a01", Opened(() => Ui.Click(lForm, "action_click", "TreeMenuView")));
@@ -301,7 +308,7 @@ namespace callalio.explorer.windows.Tests
                     Ui.Click(lForm, "action_click", "TreeMenuCopy");
                     Assert.Equal("incident", Clipboard.GetText());
                 }
-                Ui.Call(lForm, "TreeView_TableReload", lTable, true);
+                lTable.Expand();
                 Ui.Wait(() => lTable.Nodes.Count == 3);
                 Ui.Select(lForm, lTable.Nodes[2].Nodes[0]);
                 Ui.Click(lForm, "action_click", "TreeMenuCopy");
