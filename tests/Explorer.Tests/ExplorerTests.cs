@@ -328,6 +328,7 @@ namespace callalio.explorer.windows.Tests
             }
             Settings.Default.Reload();
             Assert.Equal("tree", Settings.Default.ViewMode);
+            Assert.Equal("sys.scripts.do", Settings.Default.ScriptPage);
             Assert.True(Settings.Default.ViewMinOnClose);
             Assert.Equal(ucExplorer.ViewModeList.Tree, new ucExplorer().ViewMode);
             Settings.Default.ViewMinOnClose = false;
