@@ -331,6 +331,12 @@ namespace callalio.explorer.windows.Tests
             Assert.Equal("sys.scripts.do", Settings.Default.ScriptPage);
             Assert.True(Settings.Default.ViewMinOnClose);
             Assert.Equal(ucExplorer.ViewModeList.Tree, new ucExplorer().ViewMode);
+            using (var lSettings = new FormSettings())
+            {
+                Assert.Equal("Tree", Ui.Get<ComboBox>(lSettings, "cViewMode").SelectedItem);
+                Ui.Click(lSettings, "Action_Click", "doSave");
+            }
+            Assert.Equal("tree", Settings.Default.ViewMode);
             Settings.Default.ViewMinOnClose = false;
             Settings.Default.ViewMode = "list";
 
