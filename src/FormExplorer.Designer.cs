@@ -325,6 +325,7 @@ namespace callalio.explorer.windows
             this.FindText.Size = new System.Drawing.Size(250, 25);
             this.FindText.ToolTipText = "Search tree";
             this.FindText.TextChanged += new System.EventHandler(this.Find_TextChanged);
+            this.FindText.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.FindText_KeyPress);
             // 
             // doFind
             // 
@@ -448,6 +449,7 @@ namespace callalio.explorer.windows
             this.TreeView.BeforeExpand += new System.Windows.Forms.TreeViewCancelEventHandler(this.TreeView_BeforeExpand);
             this.TreeView.NodeMouseClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.TreeView_NodeMouseClick);
             this.TreeView.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.TreeView_NodeMouseDoubleClick);
+            this.TreeView.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TreeView_MouseDown);
             // 
             // TreeMenu
             // 

@@ -135,6 +135,9 @@ namespace callalio.explorer.windows
                 // The find box fills what the two buttons leave, minus 10 px. For example, 333 −
                 // (29 + 32 + 10) gives 262. AutoSize must be off or the box ignores the width.
                 int lWidth = toolStrip.Width - (doProperties.Width + doFind.Width + 10);
+                // Mono lays a hosted box out at its preferred size, the width of its text, so the
+                // width is also given as the box's minimum.
+                FindText.TextBox.MinimumSize = new System.Drawing.Size(lWidth, 0);
                 FindText.Size = new System.Drawing.Size(lWidth, 25);
             }
             catch (Exception ex)
@@ -955,7 +958,10 @@ namespace callalio.explorer.windows
             {
                 // These rebuilt nodes take the favourite's Tag as node tag, whereas
                 // TreeView_LinkReload tags its nodes with the ClassFav itself.
-                pNode.Nodes[fNodeIndex].Nodes.Add(ClassGlobal.getNode(lFav.name, lFav.name, lFav.Tag, "element"));
+                TreeNode lNode = ClassGlobal.getNode(lFav.name, lFav.name, lFav.Tag, "element");
+                // The "empty" child gives the node its expand glyph, as in TreeView_LinkReload.
+                lNode.Nodes.Add("empty");
+                pNode.Nodes[fNodeIndex].Nodes.Add(lNode);
             }
         }
 
@@ -1231,6 +1237,16 @@ namespace callalio.explorer.windows
             // on SelectedNode.
             if (e.Button == MouseButtons.Right)
                 TreeView.SelectedNode = e.Node;
+        }
+
+        /// <summary>
+        /// Mono opens the context menu before NodeMouseClick, so the right-clicked node is
+        /// selected here first, on the mouse-down.
+        /// </summary>
+        private void TreeView_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && TreeView.GetNodeAt(e.Location) != null)
+                TreeView.SelectedNode = TreeView.GetNodeAt(e.Location);
         }
 
         private void doFind_DropDownOpening(object sender, EventArgs e)

@@ -8,6 +8,8 @@ namespace callalio.explorer.windows
         [STAThread]
         static void Main()
         {
+            // ListView groups (the explorer panel's List view) are drawn only with visual styles.
+            Application.EnableVisualStyles();
             ClassGlobal.doInit();
             Application.Run(new FormExplorer());
         }

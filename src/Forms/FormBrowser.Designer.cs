@@ -666,6 +666,7 @@ namespace callalio.explorer.windows.Forms
             this.doMenuIPP1.Size = new System.Drawing.Size(126, 22);
             this.doMenuIPP1.Tag = "1";
             this.doMenuIPP1.Text = "1 row";
+            this.doMenuIPP1.Click += new System.EventHandler(this.GridIPP);
             // 
             // doMenuIPP10
             // 
@@ -673,6 +674,7 @@ namespace callalio.explorer.windows.Forms
             this.doMenuIPP10.Size = new System.Drawing.Size(126, 22);
             this.doMenuIPP10.Tag = "10";
             this.doMenuIPP10.Text = "10 rows";
+            this.doMenuIPP10.Click += new System.EventHandler(this.GridIPP);
             // 
             // doMenuIPP50
             // 
@@ -680,6 +682,7 @@ namespace callalio.explorer.windows.Forms
             this.doMenuIPP50.Size = new System.Drawing.Size(126, 22);
             this.doMenuIPP50.Tag = "50";
             this.doMenuIPP50.Text = "50 rows";
+            this.doMenuIPP50.Click += new System.EventHandler(this.GridIPP);
             // 
             // doMenuIPP100
             // 
@@ -687,6 +690,7 @@ namespace callalio.explorer.windows.Forms
             this.doMenuIPP100.Size = new System.Drawing.Size(126, 22);
             this.doMenuIPP100.Tag = "100";
             this.doMenuIPP100.Text = "100 rows";
+            this.doMenuIPP100.Click += new System.EventHandler(this.GridIPP);
             // 
             // doMenuIPP1000
             // 
@@ -694,6 +698,7 @@ namespace callalio.explorer.windows.Forms
             this.doMenuIPP1000.Size = new System.Drawing.Size(126, 22);
             this.doMenuIPP1000.Tag = "1000";
             this.doMenuIPP1000.Text = "1000 rows";
+            this.doMenuIPP1000.Click += new System.EventHandler(this.GridIPP);
             // 
             // doMenuIPPCustom
             // 
@@ -701,6 +706,7 @@ namespace callalio.explorer.windows.Forms
             this.doMenuIPPCustom.Size = new System.Drawing.Size(126, 22);
             this.doMenuIPPCustom.Tag = "-1";
             this.doMenuIPPCustom.Text = "Custom...";
+            this.doMenuIPPCustom.Click += new System.EventHandler(this.GridIPP);
             // 
             // MenuView
             // 
@@ -751,6 +757,7 @@ namespace callalio.explorer.windows.Forms
             this.Name = "FormBrowser";
             this.Text = "Browers";
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormBrowser_KeyDown);
+            this.splitContainer.Panel1.VisibleChanged += new System.EventHandler(this.splitContainer_Panel1_Resize);
             this.GridMenu.ResumeLayout(false);
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();

@@ -644,6 +644,9 @@ namespace callalio.explorer.windows.Forms
                 // The find box fills the panel beside the two buttons. A 245 px panel minus 23 and
                 // 32 gives 190.
                 int tWidth = this.splitContainer.Panel1.Width - (doTreeView.Width + doFind.Width);
+                // Mono lays a hosted box out at its preferred size, the width of its text, so the
+                // width is also given as the box's minimum.
+                this.FindText.TextBox.MinimumSize = new System.Drawing.Size(tWidth, 0);
                 this.FindText.Size = new System.Drawing.Size(tWidth, 25);
             }
             catch (Exception)

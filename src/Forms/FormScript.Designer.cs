@@ -558,6 +558,7 @@ namespace callalio.explorer.windows.Forms {
       this.Text = "Script";
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormScript_FormClosing);
       this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormScript_KeyDown);
+      this.splitContainer.Panel1.VisibleChanged += new System.EventHandler(this.splitContainerCode_Panel1_Resize);
       this.menuStrip.ResumeLayout(false);
       this.menuStrip.PerformLayout();
       this.toolStrip.ResumeLayout(false);

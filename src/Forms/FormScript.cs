@@ -399,6 +399,9 @@ namespace callalio.explorer.windows.Forms {
         FindText.AutoSize = false;
         // The box fills the panel minus both buttons. For example, 242 - (23 + 32) = 187.
         var width = splitContainer.Panel1.Width - (ViewTree.Width + doFind.Width);
+        // Mono lays a hosted box out at its preferred size, the width of its text, so the width
+        // is also given as the box's minimum.
+        FindText.TextBox.MinimumSize = new Size(width, 0);
         FindText.Size = new Size(width, 25);
       } catch (Exception) {
       }

@@ -216,6 +216,7 @@ namespace callalio.explorer.windows.Forms
             this.doRefreshDep.Name = "doRefreshDep";
             this.doRefreshDep.Size = new System.Drawing.Size(23, 22);
             this.doRefreshDep.Text = "toolStripButton1";
+            this.doRefreshDep.Click += new System.EventHandler(this.Action_Click);
             this.doViewData.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Bottom)));
             this.doViewData.AutoSize = true;
             this.doViewData.Location = new System.Drawing.Point(44, 441);

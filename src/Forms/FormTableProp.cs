@@ -299,7 +299,7 @@ namespace callalio.explorer.windows.Forms
         }
 
         private void Action_Click(object sender, EventArgs e) {
-            if (sender == doRefresh) {
+            if (sender == doRefresh || sender == doRefreshDep) {
                 doLoadIt();
             }
         }
