@@ -43,7 +43,7 @@ namespace callalio.explorer.windows.Tests
             using (var lForm = Incidents())
             {
                 Assert.Equal("incident - browser", lForm.Text);
-                Ui.Call(lForm, "GridIPP", Ui.Get<object>(lForm, "toolStripMenuItem9"), EventArgs.Empty);
+                Ui.Get<ToolStripMenuItem>(lForm, "doMenuIPP10").PerformClick();
                 Ui.Wait(() => Position(lForm) == "1-10");
                 Assert.Equal(10, Settings.Default.BrowersGridLimit);
                 Ui.Click(lForm, "Action_Click", "doGridNext");

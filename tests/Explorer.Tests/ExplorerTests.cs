@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using callalio.explorer.windows.Classes;
 using callalio.explorer.windows.Forms;
@@ -138,6 +139,11 @@ namespace callalio.explorer.windows.Tests
                 Clipboard.SetText("sys_");
                 Ui.Click(lForm, "Find_Click", "doFindPasteGo");
                 Assert.Equal("Found (5)", lLink.Nodes[0].Text);
+
+                // Enter in the box runs the search.
+                lText.Text = "task";
+                typeof(Control).GetMethod("OnKeyPress", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lText.TextBox, new object[] { new KeyPressEventArgs('\r') });
+                Assert.Equal("Found (1)", lLink.Nodes[0].Text);
             }
         }
 
@@ -151,6 +157,9 @@ namespace callalio.explorer.windows.Tests
                 Ui.Select(lForm, Ui.Table(lLink, "incident"));
                 Ui.Click(lForm, "action_click", "TreeMenuFav");
                 Assert.Equal(new[] { "New favorite", "incident" }, lFavorites.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                var lFavorite = lFavorites.Nodes[1];
+                lFavorite.Expand();
+                Ui.Wait(() => lFavorite.Nodes.Count == 3 && lFavorite.Nodes[0].Text == "Fields");
                 Ui.Click(lForm, "action_click", "TreeMenuFav");
                 Assert.Single(lFavorites.Nodes);
 
@@ -211,7 +220,13 @@ namespace callalio.explorer.windows.Tests
                 Assert.Equal(new[] { "caller_id", "number", "sys_id", "u_category" }, lFields.Select(i => i.Text));
                 Assert.Equal("System", lFields[2].Group.Header);
                 Assert.Equal("User", lFields[3].Group.Header);
-                Assert.Equal(new[] { "Fields", "UI Action", "Business Rule" }, Ui.Get<TreeView>(lProp, "ListDep").Nodes.Cast<TreeNode>().Select(n => n.Text));
+                var lDep = Ui.Get<TreeView>(lProp, "ListDep");
+                Assert.Equal(new[] { "Fields", "UI Action", "Business Rule" }, lDep.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+                // The Dependencies tab's refresh button reloads the tree.
+                lDep.Nodes.Clear();
+                Ui.Get<ToolStripButton>(lProp, "doRefreshDep").PerformClick();
+                Ui.Wait(() => lDep.Nodes.Count == 3);
                 lProp.Close();
             }
         }
