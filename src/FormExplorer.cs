@@ -1245,8 +1245,9 @@ namespace callalio.explorer.windows
         /// </summary>
         private void TreeView_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && TreeView.GetNodeAt(e.Location) != null)
-                TreeView.SelectedNode = TreeView.GetNodeAt(e.Location);
+            TreeNode lNode = TreeView.GetNodeAt(e.Location);
+            if (e.Button == MouseButtons.Right && lNode != null)
+                TreeView.SelectedNode = lNode;
         }
 
         private void doFind_DropDownOpening(object sender, EventArgs e)
