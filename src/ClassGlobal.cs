@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 
@@ -47,6 +48,23 @@ namespace callalio.explorer.windows
             // Padding is stripped, e.g. "ab" encodes to "YWI=" and is returned as "YWI". A decoder
             // must add the '=' back.
             return System.Convert.ToBase64String(plainTextBytes).Replace("=", "");
+        }
+
+        /// <summary>
+        /// Passwords are kept in Explorer.xml encrypted for the current user (DPAPI), as Base64.
+        /// </summary>
+        public static String ProtectPassword(String iPassword)
+        {
+            return Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(iPassword), null, DataProtectionScope.CurrentUser));
+        }
+
+        /// <summary>
+        /// A value that does not decrypt was saved in plain text and is returned as it is.
+        /// </summary>
+        public static String UnprotectPassword(String iStored)
+        {
+            try { return Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(iStored), null, DataProtectionScope.CurrentUser)); }
+            catch (Exception) { return iStored; }
         }
 
         /// <summary>
@@ -154,7 +172,7 @@ namespace callalio.explorer.windows
                         Explorer.Tables["Links"].Rows[i]["name"] = iLink.name;
                         Explorer.Tables["Links"].Rows[i]["link"] = iLink.link;
                         Explorer.Tables["Links"].Rows[i]["username"] = iLink.username;
-                        Explorer.Tables["Links"].Rows[i]["password"] = iLink.password;
+                        Explorer.Tables["Links"].Rows[i]["password"] = ProtectPassword(iLink.password);
                         L_Exist = true;
                         L_Row = Explorer.Tables["Links"].Rows[i];
 
@@ -170,7 +188,7 @@ namespace callalio.explorer.windows
                     L3["name"] = iLink.name;
                     L3["link"] = iLink.link;
                     L3["username"] = iLink.username;
-                    L3["password"] = iLink.password;
+                    L3["password"] = ProtectPassword(iLink.password);
                     Explorer.Tables["Links"].Rows.Add(L3);
                     L_Row = L3;
                 }
@@ -226,7 +244,7 @@ namespace callalio.explorer.windows
         public static TreeNode[] doFavs(ClassLink iLink)
         {
             TreeNode[] L_Nodes = new TreeNode[0];
-            String L_Table = "favs_" + iLink.sys_id;
+            String L_Table = "Fav" + iLink.sys_id;
             if (Explorer.Tables[L_Table] != null)
             {
                 L_Nodes = new TreeNode[Explorer.Tables[L_Table].Rows.Count];

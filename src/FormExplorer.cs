@@ -1188,8 +1188,8 @@ namespace callalio.explorer.windows
             {
                 case "favorite_add":
 
-                    FormFav lForm = new FormFav(ClassGlobal.getLink(e.Node)); 
-                    if (lForm.ShowDialog(this) == DialogResult.OK) TreeView_FavoriteReload(e.Node);
+                    using (FormFav lForm = new FormFav(ClassGlobal.getLink(e.Node)))
+                        if (lForm.ShowDialog(this) == DialogResult.OK) TreeView_FavoriteReload(e.Node);
                     break;
 
                 case "favorite":

@@ -81,7 +81,9 @@ namespace callalio.explorer.windows.Classes
             this.firingDriver = new EventFiringWebDriver(this.driver);
             this.firingDriver.Navigated += Navigated;
 
-            this.driver.Navigate().GoToUrl(this.URL);
+            // A failed first navigation quits the browser and driver it started.
+            try { this.driver.Navigate().GoToUrl(this.URL); }
+            catch (Exception) { this.driver.Quit(); throw; }
         }
 
         public void NavTo()
@@ -129,6 +131,8 @@ namespace callalio.explorer.windows.Classes
                 {
                     foreach (Process proc in Process.GetProcesses())
                     {
+                        // Each process object is disposed when its turn ends, releasing its handle.
+                        using (proc)
                         if (proc.ProcessName == "chrome")
                         {
                             // Processes without a main window report a zero handle and are

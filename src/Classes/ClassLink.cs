@@ -50,7 +50,7 @@ namespace callalio.explorer.windows.Classes
             name = iRow["name"].ToString();
             link = iRow["link"].ToString();
             username = iRow["username"].ToString();
-            password = iRow["password"].ToString();
+            password = ClassGlobal.UnprotectPassword(iRow["password"].ToString());
         }
 
         public void doAdd(string iLink, string iUsername, string iPassword)
@@ -190,6 +190,11 @@ namespace callalio.explorer.windows.Classes
 
         public void doFav(ClassTable iTable, bool iRemove)
         {
+            if (iRemove)
+            {
+                Favorites.RemoveAll(iFav => iFav.sys_id == iTable.sys_id);
+                return;
+            }
             Favorites.Add(new ClassFav(iTable));
         }
 

@@ -55,7 +55,9 @@ namespace callalio.explorer.windows.Classes
             firingDriver.Navigated += Navigated;
 
 
-            driver.Navigate().GoToUrl(URL);
+            // A failed first navigation quits the browser and driver it started.
+            try { driver.Navigate().GoToUrl(URL); }
+            catch (Exception) { driver.Quit(); throw; }
         }
 
         public void Navigated(object sender, WebDriverNavigationEventArgs args)
@@ -197,7 +199,7 @@ namespace callalio.explorer.windows.Classes
                         }
                     }
                 }
-
+                isHidden = !isHidden;
             }
             catch (Exception iException)
             {

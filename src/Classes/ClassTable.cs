@@ -157,14 +157,14 @@ namespace callalio.explorer.windows.Classes
         }
 
         /// <summary>
-        /// Loads a single item table, first from the file if nothing is in memory; without iForce,
-        /// an item already cached is not fetched again.
+        /// Loads a single item table, first from the file if nothing is in memory, so that the file
+        /// keeps the other items; without iForce, an item already cached is not fetched again.
         /// </summary>
         public void doLoadItem(bool iForce, ClassLink iLink, string iItemName, string iItemURL, string iColName)
         {
 
             string iCacheTab = Path.GetTempPath() + iLink.sys_id + "-" + this.sys_id + ".xml";
-            if (!iForce && (cache == null && File.Exists(iCacheTab)))
+            if (cache == null && File.Exists(iCacheTab))
             {
                 cache = new DataSet();
                 cache.DataSetName = "cache";

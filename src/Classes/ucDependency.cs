@@ -44,7 +44,7 @@ namespace callalio.explorer.windows.Classes
             doc = doc.Replace("{tableCaption}", WebUtility.HtmlEncode(this.Table.row["label"].ToString()));
  
             File.WriteAllText(fName, doc);
-            File.WriteAllText("nav.html", doc);
+            File.WriteAllText(Path.GetTempPath() + "nav.html", doc);
             WB.Navigate(fName);
         }
 

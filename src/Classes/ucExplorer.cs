@@ -18,10 +18,14 @@ namespace callalio.explorer.windows.Classes
         public ViewModeList ViewMode;
         /// <summary>
         /// FindReq is the latest requested search text. FindText is the text of the last search
-        /// that completed while still matching that request.
+        /// that completed while still matching that request, and null once its results are gone.
         /// </summary>
         public string FindReq;
         public string FindText;
+        /// <summary>
+        /// Set when a load is asked for while BWSync is busy; BWSync_RunWorkerCompleted then runs it.
+        /// </summary>
+        private bool SyncReq;
         public delegate void ThresholdReachedEventHandler(object sender, ThresholdReachedEventArgs e);
         public event ThresholdReachedEventHandler SelectionChange;
 
@@ -60,12 +64,12 @@ namespace callalio.explorer.windows.Classes
         public void setLink(ClassLink iLink, ViewModeList iView)
         {
             // The view is set first because BWSync_DoWork picks the list or tree source from
-            // ViewMode. RunWorkerAsync throws if BWSync is already running.
+            // ViewMode. While BWSync is running, the load waits for it to complete.
             setView(iView);
             Server = iLink;
             if (Server != null)
             {
-                BWSync.RunWorkerAsync();
+                if (BWSync.IsBusy) SyncReq = true; else BWSync.RunWorkerAsync();
                 return;
             }
             // A null link empties only the list; the tree keeps its nodes.
@@ -121,6 +125,8 @@ namespace callalio.explorer.windows.Classes
             }
             else
             {
+                // The results go, so the same text can be searched again.
+                FindText = null;
                 switch (ViewMode)
                 {
                     case ViewModeList.List:
@@ -237,6 +243,8 @@ namespace callalio.explorer.windows.Classes
             {
                 MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
+            // Both views drop the find results, so the same text can be searched again.
+            FindText = null;
             switch (ViewMode)
             {
                 case ViewModeList.List:
@@ -266,8 +274,7 @@ namespace callalio.explorer.windows.Classes
                     break;
                 case ViewModeList.Tree:
 					Tree.BeginUpdate();
-                    // Clearing also drops any Find root. FindText keeps its value, so setFind with
-                    // the same text afterwards starts no new search.
+                    // Clearing also drops any Find root.
                     Tree.Nodes.Clear();
                     TreeNode tRootFavorites = Tree.Nodes.Add("Favorites", "Favorites", "favorites", "favorites");
                     tRootFavorites.Tag = "favorites";
@@ -282,10 +289,17 @@ namespace callalio.explorer.windows.Classes
                             }
 						}
                     }
-                    Tree.Nodes.Add(TreeItems);
+                    // TreeItems stays null until a tree load succeeds.
+                    if (TreeItems != null)
+                        Tree.Nodes.Add(TreeItems);
 					Tree.EndUpdate();
 					break;
 			}	
+            if (SyncReq)
+            {
+                SyncReq = false;
+                BWSync.RunWorkerAsync();
+            }
         }
         private void BWFind_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -407,11 +421,20 @@ namespace callalio.explorer.windows.Classes
         {
             // FindReq may have changed while this search ran, because setFind records a new
             // request but does not start a worker while one is busy. In that case the search
-            // reruns with the latest request. FindText is set only when the finished search
-            // matches what was last asked for.
-            if (FindReq == e.Result.ToString())
+            // reruns with the latest request, and a request cleared meanwhile clears the results
+            // again. FindText is set only when the finished search matches what was last asked
+            // for.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            else if (FindReq == e.Result.ToString())
             {
                 FindText = e.Result.ToString();
+            }
+            else if (string.IsNullOrEmpty(FindReq.Trim()))
+            {
+                setFind(FindReq);
             }
             else
             {

@@ -754,7 +754,8 @@ namespace callalio.explorer.windows.Forms
                     }
                     else
                     {
-                        this.doFilterManage.Text = string.Format("{0} [{1}:00]", this.GridCurrent.FilterName, this.GridCurrent.RefreshMin);
+                        // With whole minutes elapsed, e.g. 2:00 of 5, it shows "[3:00]".
+                        this.doFilterManage.Text = string.Format("{0} [{1}:00]", this.GridCurrent.FilterName, this.GridCurrent.RefreshMin - tSpanRefresh.Minutes);
                     }
                 }
             }

@@ -45,8 +45,9 @@ namespace callalio.explorer.windows.Forms {
         public FormLinkProp(TreeNode iValue) {
             InitializeComponent();
 
-            // Fields are filled only when the node carries a link. Otherwise Item and Node stay
-            // null.
+            // Fields are filled, and Save shown, only when the node carries a link. Otherwise Item
+            // and Node stay null.
+            doSave.Visible = false;
             if (ClassGlobal.getLink(iValue) != null) {
                 this.Item = ClassGlobal.getLink(iValue);
                 this.Node = iValue;

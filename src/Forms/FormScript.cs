@@ -16,6 +16,8 @@ namespace callalio.explorer.windows.Forms {
     private ClassNowScript Script;
     private string ScriptLast = String.Empty;
     private string ScriptLastFile = String.Empty;
+    // The editor whose script BWScript runs; its wait state, result and error are shown there.
+    private ucScript ScriptEditor;
     private string FolderSnippets;
     private ClassLink Server;
     private TreeNode NodeHistory = new TreeNode();
@@ -158,9 +160,10 @@ namespace callalio.explorer.windows.Forms {
           } else {
             // Tabs become two spaces for Run. Run All sends the text as typed.
             script = script.Replace("\t", "  ");
+            ScriptEditor = ActiveEditor();
             BWScript.RunWorkerAsync(script);
           }
-        } else {
+        } else if (Script == null) {
           if (MessageBox.Show("You have to connect!" + Environment.NewLine + "Do you want?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             action_click(doConnect, new EventArgs());
           }
@@ -172,9 +175,10 @@ namespace callalio.explorer.windows.Forms {
           if (String.IsNullOrEmpty(script)) {
             MessageBox.Show("No script to run!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
           } else {
+            ScriptEditor = ActiveEditor();
             BWScript.RunWorkerAsync(script);
           }
-        } else {
+        } else if (Script == null) {
           if (MessageBox.Show("You have to connect!" + Environment.NewLine + "Do you want?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             action_click(doConnect, new EventArgs());
           }
@@ -323,20 +327,21 @@ namespace callalio.explorer.windows.Forms {
       if (e.ProgressPercentage == 1) {
         doRun.Enabled = false;
         doStop.Enabled = true;
-        ActiveEditor().setWait();
+        ScriptEditor.setWait();
       }
       if (e.ProgressPercentage == 100) {
-        ActiveEditor().setResult(e.UserState.ToString());
+        ScriptEditor.setResult(e.UserState.ToString());
       }
     }
     private void BWScript_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
       doRun.Enabled = true;
       doStop.Enabled = false;
-      //
-      if (e.Result is Exception) {
+      // Stop, Disconnect or closing the window during the run end the session and leave Script
+      // null; the run's failure is then not reported.
+      if (Script != null && e.Result is Exception) {
         var err = e.Result as Exception;
         // When setError returns true, the session is dropped and rebuilt before reconnecting.
-        if (ActiveEditor().setError(err)) {
+        if (ScriptEditor.setError(err)) {
           if (MessageBox.Show("You have to connect!" + Environment.NewLine + "Do you want?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
             if (Script != null)
               Script.Destroy(false);

@@ -93,6 +93,7 @@ namespace callalio.explorer.windows.Forms
             this.linkLabel1.TabIndex = 18;
             this.linkLabel1.TabStop = true;
             this.linkLabel1.Text = "Link to account";
+            this.doSave.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.doSave.Location = new System.Drawing.Point(206, 229);
             this.doSave.Name = "doSave";
             this.doSave.Size = new System.Drawing.Size(75, 23);

@@ -59,8 +59,8 @@ namespace callalio.explorer.windows.Forms
 
         public void setInfo()
         {
-            this.Text = String.Format("{0} - table", Table.name);
-            SearchStr.Text = Table.name;
+            this.Text = String.Format("{0} - table", Table?.name);
+            SearchStr.Text = Table?.name;
             SearchStr.ReadOnly = true;
             if (Table != null && Table.row != null)
             {
@@ -72,8 +72,8 @@ namespace callalio.explorer.windows.Forms
         {
             String Table = iTableName;
 
-            this.Text = String.Format("{0} - table", Table);
             setInfo();
+            this.Text = String.Format("{0} - table", Table);
         }
 
         /// <summary>
@@ -120,8 +120,9 @@ namespace callalio.explorer.windows.Forms
         }
 
         /// <summary>
-        /// Field rows are sorted by element, and rows with an empty element are skipped. The sys_
-        /// and u_ prefixes are checked separately, and every item is also added to the list itself.
+        /// Field rows are sorted by element, and rows with an empty element are skipped. sys_ fields
+        /// go to System, u_ fields to User and the rest to Default; every item is also added to the
+        /// list itself.
         /// </summary>
         private void setFields(DataTable iFields)
         {
@@ -152,9 +153,13 @@ namespace callalio.explorer.windows.Forms
                     {
                         ListFields.Groups["sys"].Items.Add(Item);
                     }
-                    if (row["element"].ToString().StartsWith("u_"))
+                    else if (row["element"].ToString().StartsWith("u_"))
                     {
                         ListFields.Groups["usr"].Items.Add(Item);
+                    }
+                    else
+                    {
+                        ListFields.Groups["def"].Items.Add(Item);
                     }
 
                     ListFields.Items.Add(Item);

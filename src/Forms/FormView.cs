@@ -180,6 +180,12 @@ namespace callalio.explorer.windows.Forms {
                         doSave.Image    = Properties.Resources.disk_blue;
                         doSave.Enabled  = true;
                         this.Text       = Item.name;
+
+                        // As for a save, a failed fetch marks the title and shows the error.
+                        if (args.Error != null) {
+                            this.Text       = "! " + Item.name;
+                            MessageBox.Show(args.Error.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                     };
 
                     mBack.RunWorkerAsync();

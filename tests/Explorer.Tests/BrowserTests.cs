@@ -156,18 +156,31 @@ namespace callalio.explorer.windows.Tests
         [Fact]
         public void ExplorerPanel_PickServerAndTable_FindInListAndTree_Disconnect()
         {
+            ClassGlobal.doLinkSync(Ui.Link());
             using (var lForm = new FormBrowser())
             {
                 lForm.Show();
                 var lServer = Ui.Get<ToolStripSplitButton>(lForm, "doServer");
                 Assert.Equal("SELECT", lServer.Text);
-                // The server list holds links fresh from Explorer.xml, without their cache.
+                var lExplorer = Ui.Get<ucExplorer>(lForm, "Explorer");
+                var lList = Ui.Get<ListView>(lExplorer, "List");
+                var lTree = Ui.Get<TreeView>(lExplorer, "Tree");
+                var lFind = Ui.Get<System.ComponentModel.BackgroundWorker>(lExplorer, "BWFind");
+                var lSync = Ui.Get<System.ComponentModel.BackgroundWorker>(lExplorer, "BWSync");
+                // A find before a server is picked shows its error.
+                var lError = Ui.OnMessage();
+                lExplorer.setFind("cmdb");
+                Ui.Wait(() => lError() != null && !lFind.IsBusy);
+
+                // The server list holds links fresh from Explorer.xml, without their cache. Tree view,
+                // picked while that first load runs, is loaded after it.
                 var lItem = lServer.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "localhost");
                 ((ClassLink)lItem.Tag).cache = null;
                 Ui.Call(lForm, "Server_Click", lItem, EventArgs.Empty);
-                var lExplorer = Ui.Get<ucExplorer>(lForm, "Explorer");
-                var lList = Ui.Get<ListView>(lExplorer, "List");
-                Ui.Wait(() => lList.Items.Count == 10);
+                Ui.Click(lExplorer, "Action_Click", "MenuViewTree");
+                Ui.Wait(() => lTree.Nodes.Count == 2);
+                Ui.Click(lExplorer, "Action_Click", "MenuViewList");
+                Ui.Wait(() => lList.Items.Count == 10 && !lSync.IsBusy);
                 Assert.Equal("Task [task]", lList.Items.Cast<ListViewItem>().Single(i => i.ToolTipText == "incident").Group.Header);
 
                 lList.Items.Cast<ListViewItem>().Single(i => i.ToolTipText == "sys_user").Selected = true;
@@ -188,12 +201,16 @@ namespace callalio.explorer.windows.Tests
                 Ui.Wait(() => lSearch().Length == 0);
 
                 Ui.Click(lExplorer, "Action_Click", "MenuViewTree");
-                var lTree = Ui.Get<TreeView>(lExplorer, "Tree");
-                Ui.Wait(() => lTree.Nodes.Count == 2);
+                Ui.Wait(() => !lSync.IsBusy);
                 Assert.Equal("Tables", lTree.Nodes[1].Text);
                 lExplorer.setFind("server");
                 Ui.Wait(() => lTree.Nodes[0].Text == "Find");
                 Assert.Equal("cmdb_ci_server", lTree.Nodes[0].Nodes.Cast<TreeNode>().Single().Text);
+                // Clearing while a find runs leaves no Find root.
+                lExplorer.setFind("task");
+                lExplorer.clearFind();
+                Ui.Wait(() => !lFind.IsBusy);
+                Assert.Equal("Favorites", lTree.Nodes[0].Text);
                 Ui.Click(lExplorer, "Action_Click", "MenuViewList");
                 Ui.Wait(() => lList.Items.Count == 10);
 

@@ -65,6 +65,13 @@ namespace callalio.explorer.windows.Tests
             }
             ClassGlobal.doInit();
             Assert.Contains(ClassGlobal.Explorer.Tables["Links"].Rows.Cast<DataRow>(), r => (string)r["link"] == Ui.Instance);
+
+            // The password is saved encrypted and read back; one saved in plain text still reads.
+            Assert.DoesNotContain("<password>admin</password>", File.ReadAllText(ClassGlobal.ExplorerFile));
+            var lRow = ClassGlobal.Explorer.Tables["Links"].Rows[0];
+            Assert.Equal("admin", new ClassLink(lRow).password);
+            lRow["password"] = "admin";
+            Assert.Equal("admin", new ClassLink(lRow).password);
         }
 
         [Fact]
@@ -110,6 +117,13 @@ namespace callalio.explorer.windows.Tests
                 Assert.Null(lLink.TreeView);
                 ClassGlobal.doInit();
                 Assert.Empty(ClassGlobal.doLinks());
+            }
+
+            // Without a link there is nothing to save.
+            using (var lProp = new FormLinkProp(new TreeNode("none")))
+            {
+                lProp.Show();
+                Assert.False(Ui.Get<Button>(lProp, "doSave").Visible);
             }
         }
 
@@ -201,6 +215,11 @@ namespace callalio.explorer.windows.Tests
                 Ui.Click(lForm, "action_click", "TreeMenuRefresh");
                 Ui.Wait(() => lTable.Nodes.Count == 3 && lTable.Nodes[0].Nodes.Count == 4);
                 Assert.Equal(new[] { "Fields", "UI Action", "Business Rule" }, lTable.Nodes.Cast<TreeNode>().Select(n => n.Text));
+
+                // A forced reload of one group with nothing in memory keeps the other cached groups.
+                var lFresh = new ClassTable(((ClassTable)lTable.Tag).row);
+                lFresh.doLoadItem(true, (ClassLink)lLink.Tag, "Fields", Ui.Instance + "/api/now/table/sys_dictionary?sysparm_query=name=incident", "element");
+                Assert.Equal(3, lFresh.cache.Tables.Count);
             }
         }
 

@@ -117,20 +117,26 @@ namespace callalio.explorer.windows.Tests
                 Ui.Click(lForm, "action_click", "doMenuRunAll");
                 Ui.Wait(() => Result(Editor(lForm)) == "all" && !lWorker.IsBusy, 60);
 
-                // Stop ends the session of a running script and keeps the window.
+                // Stop, Disconnect and closing (each question answered Yes) end the session of a
+                // running script, with no offer to reconnect.
                 Editor(lForm).setText("var t = Date.now(); while (Date.now() - t < 3000) {}");
-                Ui.Click(lForm, "action_click", "doRun");
-                Ui.Wait(() => Ui.Get<ToolStripItem>(lForm, "doStop").Enabled);
-                Ui.OnDialog("MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
-                Ui.Click(lForm, "action_click", "doStop");
-                Assert.Null(Ui.Get<ClassNowScript>(lForm, "Script"));
-                Ui.OnDialog("MessageBoxForm", f => f.DialogResult = DialogResult.No);
-                Ui.Wait(() => !lWorker.IsBusy, 60);
-                Assert.False(lForm.IsDisposed);
-
-                Ui.Click(lForm, "action_click", "doConnect");
-                Ui.Click(lForm, "action_click", "doDisconnect");
-                Assert.Null(Ui.Get<ClassNowScript>(lForm, "Script"));
+                foreach (var lEnd in new[] { "doStop", "doDisconnect", "Close" })
+                {
+                    if (Ui.Get<ClassNowScript>(lForm, "Script") == null)
+                        Ui.Click(lForm, "action_click", "doConnect");
+                    Ui.Click(lForm, "action_click", "doRun");
+                    Ui.Wait(() => Ui.Get<ToolStripItem>(lForm, "doStop").Enabled);
+                    if (lEnd != "doDisconnect")
+                        Ui.OnDialog("MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
+                    if (lEnd == "Close") lForm.Close(); else Ui.Click(lForm, "action_click", lEnd);
+                    Assert.Null(Ui.Get<ClassNowScript>(lForm, "Script"));
+                    var lPrompt = Ui.OnMessage();
+                    Ui.Wait(() => !lWorker.IsBusy, 60);
+                    Application.DoEvents();
+                    Assert.Null(lPrompt());
+                    Ui.StopDialogs();
+                }
+                Assert.True(lForm.IsDisposed);
             }
         }
 

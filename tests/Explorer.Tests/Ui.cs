@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -17,6 +18,7 @@ namespace callalio.explorer.windows.Tests
     static class Ui
     {
         public const string Instance = "http://localhost";
+        static readonly List<System.Windows.Forms.Timer> Answers = new List<System.Windows.Forms.Timer>();
 
         static Ui()
         {
@@ -115,7 +117,17 @@ namespace callalio.explorer.windows.Tests
                 iAnswer(lForm);
             };
             lTimer.Start();
+            Answers.Add(lTimer);
             return () => lText;
+        }
+
+        /// <summary>
+        /// Stops the answers still waiting, after steps that must show no dialog.
+        /// </summary>
+        public static void StopDialogs()
+        {
+            Answers.ForEach(t => t.Stop());
+            Answers.Clear();
         }
 
         /// <summary>
