@@ -26,8 +26,8 @@ namespace callalio.explorer.windows.Classes
         /// Set when a load is asked for while BWSync is busy; BWSync_RunWorkerCompleted then runs it.
         /// </summary>
         private bool SyncReq;
-        public delegate void ThresholdReachedEventHandler(object sender, ThresholdReachedEventArgs e);
-        public event ThresholdReachedEventHandler SelectionChange;
+        public delegate void SelectionChangeEventHandler(object sender, SelectionChangeEventArgs e);
+        public event SelectionChangeEventHandler SelectionChange;
 
         private IContainer components;
         private TreeView Tree;
@@ -441,11 +441,11 @@ namespace callalio.explorer.windows.Classes
                 BWFind.RunWorkerAsync(FindReq);
             }
         }
-        protected virtual void OnSelectionChange(ThresholdReachedEventArgs e)
+        protected virtual void OnSelectionChange(SelectionChangeEventArgs e)
         {
             // Copying the delegate first means an unsubscribe between the check and the call
             // cannot cause a null invocation.
-            ThresholdReachedEventHandler handler = SelectionChange;
+            SelectionChangeEventHandler handler = SelectionChange;
             if (handler != null)
             {
                 handler(this, e);
@@ -455,7 +455,7 @@ namespace callalio.explorer.windows.Classes
         {
             if (0 < List.SelectedItems.Count)
             {
-                ThresholdReachedEventArgs s = new ThresholdReachedEventArgs();
+                SelectionChangeEventArgs s = new SelectionChangeEventArgs();
                 // A list item's Tag may be a plain string, which gives a name with a null Table,
                 // or a ClassTable.
                 if (List.SelectedItems[0].Tag is string)
@@ -470,7 +470,7 @@ namespace callalio.explorer.windows.Classes
                 OnSelectionChange(s);
             }
         }
-        public class ThresholdReachedEventArgs : EventArgs
+        public class SelectionChangeEventArgs : EventArgs
         {
             public string name { get; set; }
             public ClassTable Table { get; set; }
@@ -481,7 +481,7 @@ namespace callalio.explorer.windows.Classes
             // ClassTable.
             if (e.Node != null && e.Node.Tag is ClassTable)
             {
-                ThresholdReachedEventArgs vTable = new ThresholdReachedEventArgs();
+                SelectionChangeEventArgs vTable = new SelectionChangeEventArgs();
                 vTable.name = (e.Node.Tag as ClassTable).name.ToString();
                 vTable.Table = (e.Node.Tag as ClassTable);
                 OnSelectionChange(vTable);

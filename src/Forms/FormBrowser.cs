@@ -118,7 +118,7 @@ namespace callalio.explorer.windows.Forms
             this.Explorer.SelectionChange += OnSelectionChange;
         }
 
-        private void OnSelectionChange(object sender, ucExplorer.ThresholdReachedEventArgs e)
+        private void OnSelectionChange(object sender, ucExplorer.SelectionChangeEventArgs e)
         {
             string tTitle = e.name;
             this.Table = e.Table;
@@ -287,7 +287,7 @@ namespace callalio.explorer.windows.Forms
 
                     if (tForm.ShowDialog() == DialogResult.Yes)
                     {
-                        tForm.setGrid1(this.GridData);
+                        tForm.doApply(this.GridData);
                     }
                 }
             }

@@ -24,7 +24,7 @@ namespace callalio.explorer.windows.Forms {
             }
         }
 
-        public void setGrid1(DataGridView iGrid) {
+        public void doApply(DataGridView iGrid) {
             for (int i = 0; i < iGrid.Columns.Count && i < this.ListColumns.Items.Count; i++) {
                 iGrid.Columns[i].Visible = this.ListColumns.GetItemChecked(i);
             }

@@ -25,7 +25,7 @@ namespace callalio.explorer.windows.Forms {
             this.Explorer.setLink(this.Link);
         }
 
-        private void OnSelectionChange(object sender, ucExplorer.ThresholdReachedEventArgs e) {
+        private void OnSelectionChange(object sender, ucExplorer.SelectionChangeEventArgs e) {
             this.Table = e.Table;
             this.doSave.Enabled = (this.Table != null);
         }

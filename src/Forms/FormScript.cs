@@ -71,7 +71,7 @@ namespace callalio.explorer.windows.Forms {
       }
       Explorer.SelectionChange += OnSelectionChange;
     }
-    private void OnSelectionChange(object sender, ucExplorer.ThresholdReachedEventArgs e) {
+    private void OnSelectionChange(object sender, ucExplorer.SelectionChangeEventArgs e) {
       var name = e.name;
     }
     private void Server_Click(object sender, EventArgs e) {
