@@ -53,8 +53,7 @@ namespace callalio.explorer.windows
         {
             try
             {
-                var lName = iLink.link;
-                var lChrome = new ClassChrome(lName, 3000);
+                var lChrome = new ClassChrome(iLink.link, 3000);
                 Chromes.Add(lChrome);
 
                 // The count is read before the add. Since "New chrome" is always the first child,
@@ -393,8 +392,7 @@ namespace callalio.explorer.windows
                                 case DialogResult.Abort:
                                     // Abort from the properties dialog asks doLinkSync to drop the
                                     // link. The node is removed only when that call returns true.
-                                    bool lDisable = ClassGlobal.doLinkSync(lForm.Item, true);
-                                    if (lDisable)
+                                    if (ClassGlobal.doLinkSync(lForm.Item, true))
                                         TreeView.SelectedNode.Remove();
                                     break;
                             }
@@ -803,12 +801,12 @@ namespace callalio.explorer.windows
                     // Integer division gives each favourite an equal share of the 0–20 band: 3
                     // favourites give a step of 6 (6, 12, 18), and more than 20 favourites give a
                     // step of 0, so the bar stays put while they load.
-                    var pValue = 20 / fLink.Favorites.Count;
-                    var pPrecent = 0;
+                    var pStep = 20 / fLink.Favorites.Count;
+                    var pPercent = 0;
                     foreach (ClassFav lFav in fLink.Favorites)
                     {
-                        pPrecent += pValue;
-                        fWorker.ReportProgress(pPrecent);
+                        pPercent += pStep;
+                        fWorker.ReportProgress(pPercent);
                         // The percentages 1, 20, 30 and 80 act as message codes in
                         // ProgressChanged. With a user state they add a node; without one they do
                         // not move the bar. A step that lands exactly on 20 or 30 therefore leaves
@@ -826,11 +824,11 @@ namespace callalio.explorer.windows
                     // The script band runs from 20 to 30. For example, 3 scripts give a step of 3
                     // (23, 26, 29), and more than 10 scripts give a step of 0.
                     var nStep = 10 / fNodes.Length;
-                    var nProcent = 20;
+                    var nPercent = 20;
                     foreach (var lNode in fNodes)
                     {
-                        nProcent += nStep;
-                        fWorker.ReportProgress(nProcent);
+                        nPercent += nStep;
+                        fWorker.ReportProgress(nPercent);
                         fWorker.ReportProgress(30, lNode);
                     }
                 }
@@ -994,9 +992,9 @@ namespace callalio.explorer.windows
             fWorker.DoWork += (s, e) =>
             {
                 fWorker.ReportProgress(10);
-                // LinkLoadTable holds ';'-separated entries, each "action|view|group", and
-                // "{name}" in the view is replaced by the table name. For example, "a|{name}_v|g"
-                // on table "task" gives view "task_v". Blank entries are skipped.
+                // LinkLoadTable holds ';'-separated entries, each "item|url|column", and "{name}"
+                // in the URL is replaced by the table name. For example, "a|{name}_v|c" on table
+                // "task" gives URL "task_v". Blank entries are skipped.
                 string[] fItems = Settings.Default.LinkLoadTable.Split(';');
                 foreach (var fItem in fItems)
                 {
@@ -1007,13 +1005,13 @@ namespace callalio.explorer.windows
                             // An entry with fewer than three '|' segments throws inside this try.
                             // It is only printed to debug output and that entry is skipped.
                             var fSegments = fItem.Split('|');
-                            var fAction = fSegments[0].Trim();
-                            var viewName = fSegments[1].Trim( ).Replace("{name}", fTableName);
-                            var gruppName = fSegments[2].Trim();
+                            var fItemName = fSegments[0].Trim();
+                            var fItemURL = fSegments[1].Trim( ).Replace("{name}", fTableName);
+                            var fColName = fSegments[2].Trim();
                             // Items are loaded and their node is built on the worker thread. The
                             // node is only attached to the tree in ProgressChanged.
-                            fTable.doLoadItem(iForce, fLink, fAction, viewName, gruppName);
-                            TreeNode fNewNode = fTable.doNodeItem(fAction, gruppName);
+                            fTable.doLoadItem(iForce, fLink, fItemName, fItemURL, fColName);
+                            TreeNode fNewNode = fTable.doNodeItem(fItemName, fColName);
                             fWorker.ReportProgress(30, fNewNode);
                         }
                         catch (Exception ex)
@@ -1097,12 +1095,12 @@ namespace callalio.explorer.windows
                 // 22 (22, 44, 66, 88). Each script is reported twice, once to move the bar and
                 // once to add its node.
                 var nStep = fNodes.Length != 0 ? 90 / fNodes.Length : 0;
-                var nProcent = 0;
+                var nPercent = 0;
                 foreach (var lNode in fNodes)
                 {
-                    nProcent += nStep;
-                    fWorker.ReportProgress(nProcent);
-                    fWorker.ReportProgress(nProcent, lNode);
+                    nPercent += nStep;
+                    fWorker.ReportProgress(nPercent);
+                    fWorker.ReportProgress(nPercent, lNode);
                 }
                 fWorker.ReportProgress(90);
 
