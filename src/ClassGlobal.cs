@@ -85,15 +85,15 @@ namespace callalio.explorer.windows
                 return;
             }
             Explorer.DataSetName = "Explorer";
-            DataTable L1 = new DataTable();
-            L1.TableName = "Links";
-            L1.Columns.Add("sys_id");
-            L1.Columns.Add("sys_class_name");
-            L1.Columns.Add("name");
-            L1.Columns.Add("link");
-            L1.Columns.Add("username");
-            L1.Columns.Add("password");
-            Explorer.Tables.Add(L1);
+            DataTable L_Links = new DataTable();
+            L_Links.TableName = "Links";
+            L_Links.Columns.Add("sys_id");
+            L_Links.Columns.Add("sys_class_name");
+            L_Links.Columns.Add("name");
+            L_Links.Columns.Add("link");
+            L_Links.Columns.Add("username");
+            L_Links.Columns.Add("password");
+            Explorer.Tables.Add(L_Links);
             Explorer.WriteXml(ExplorerFile);
         }
 
@@ -106,8 +106,7 @@ namespace callalio.explorer.windows
         }
         public static DataTable doConnect(ClassLink iLink)
         {
-            DataTable L_Data = getWebTable(iLink, String.Format(Settings.Default.LinkConnect, iLink.link));
-            return L_Data;
+            return getWebTable(iLink, String.Format(Settings.Default.LinkConnect, iLink.link));
         }
         public static TreeNode[] doLinks()
         {
@@ -150,15 +149,15 @@ namespace callalio.explorer.windows
             DataRow L_Row = null;
             if (Explorer.Tables["Links"] == null)
             {
-                DataTable L1 = new DataTable();
-                L1.TableName = "Links";
-                L1.Columns.Add("sys_id");
-                L1.Columns.Add("sys_class_name");
-                L1.Columns.Add("name");
-                L1.Columns.Add("link");
-                L1.Columns.Add("username");
-                L1.Columns.Add("password");
-                Explorer.Tables.Add(L1);
+                DataTable L_Links = new DataTable();
+                L_Links.TableName = "Links";
+                L_Links.Columns.Add("sys_id");
+                L_Links.Columns.Add("sys_class_name");
+                L_Links.Columns.Add("name");
+                L_Links.Columns.Add("link");
+                L_Links.Columns.Add("username");
+                L_Links.Columns.Add("password");
+                Explorer.Tables.Add(L_Links);
             }
             if (Explorer.Tables["Links"] != null)
             {
@@ -180,41 +179,41 @@ namespace callalio.explorer.windows
                 }
                 if (!L_Exist)
                 {
-                    DataRow L3 = Explorer.Tables["Links"].NewRow();
+                    DataRow L_NewRow = Explorer.Tables["Links"].NewRow();
                     // sys_class_name is set only on new rows; existing rows keep their stored
                     // value.
-                    L3["sys_class_name"] = "link";
-                    L3["sys_id"] = iLink.sys_id;
-                    L3["name"] = iLink.name;
-                    L3["link"] = iLink.link;
-                    L3["username"] = iLink.username;
-                    L3["password"] = ProtectPassword(iLink.password);
-                    Explorer.Tables["Links"].Rows.Add(L3);
-                    L_Row = L3;
+                    L_NewRow["sys_class_name"] = "link";
+                    L_NewRow["sys_id"] = iLink.sys_id;
+                    L_NewRow["name"] = iLink.name;
+                    L_NewRow["link"] = iLink.link;
+                    L_NewRow["username"] = iLink.username;
+                    L_NewRow["password"] = ProtectPassword(iLink.password);
+                    Explorer.Tables["Links"].Rows.Add(L_NewRow);
+                    L_Row = L_NewRow;
                 }
                 String L_Table = "Fav" + iLink.sys_id;
-                DataTable L2 = new DataTable();
-                L2.TableName = L_Table;
-                L2.Columns.Add("sys_id");
-                L2.Columns.Add("sys_class_name");
-                L2.Columns.Add("name");
-                L2.Columns.Add("row");
+                DataTable L_Favorites = new DataTable();
+                L_Favorites.TableName = L_Table;
+                L_Favorites.Columns.Add("sys_id");
+                L_Favorites.Columns.Add("sys_class_name");
+                L_Favorites.Columns.Add("name");
+                L_Favorites.Columns.Add("row");
                 foreach (ClassFav L_Fav in iLink.Favorites)
                 {
-                    DataRow L_FavRow = L2.NewRow();
-                    ClassTable L_Table1 = L_Fav.Tag as ClassTable;
+                    DataRow L_FavRow = L_Favorites.NewRow();
+                    ClassTable L_TagTable = L_Fav.Tag as ClassTable;
                     L_FavRow["sys_id"] = L_Fav.sys_id;
                     L_FavRow["sys_class_name"] = L_Fav.Tag.ToString();
                     L_FavRow["name"] = L_Fav.name;
                     // Favorites whose Tag is not a ClassTable store an empty string in "row".
-                    L_FavRow["row"] = (L_Table1 != null) ? L_Table1.ToXML() : "";
-                    L2.Rows.Add(L_FavRow);
+                    L_FavRow["row"] = (L_TagTable != null) ? L_TagTable.ToXML() : "";
+                    L_Favorites.Rows.Add(L_FavRow);
                     L_Row = L_FavRow;
                 }
                 // Table names must be unique within a DataSet, so the old favorites table is
                 // removed before the rebuilt one is added.
                 if (Explorer.Tables[L_Table] != null) { Explorer.Tables.Remove(L_Table); }
-                Explorer.Tables.Add(L2);
+                Explorer.Tables.Add(L_Favorites);
                 // Every sync rewrites the entire Explorer.xml file.
                 Explorer.WriteXml(ExplorerFile);
             }
@@ -474,28 +473,28 @@ namespace callalio.explorer.windows
         {
             // Walks up the ancestors and returns the nearest ClassLink, or null when the node sits
             // outside any link.
-            TreeNode L_Done = iNode;
-            while (L_Done != null)
+            TreeNode L_Node = iNode;
+            while (L_Node != null)
             {
-                if (L_Done.Tag != null && L_Done.Tag is ClassLink)
+                if (L_Node.Tag != null && L_Node.Tag is ClassLink)
                 {
-                    return (ClassLink)L_Done.Tag;
+                    return (ClassLink)L_Node.Tag;
                 }
-                else { L_Done = L_Done.Parent; }
+                else { L_Node = L_Node.Parent; }
             }
             return null;
         }
 
         public static TreeNode getLinkNode(TreeNode iNode)
         {
-            TreeNode L_Done = iNode;
-            while (L_Done != null)
+            TreeNode L_Node = iNode;
+            while (L_Node != null)
             {
-                if (L_Done.Tag != null && L_Done.Tag is ClassLink)
+                if (L_Node.Tag != null && L_Node.Tag is ClassLink)
                 {
-                    return L_Done;
+                    return L_Node;
                 }
-                else { L_Done = L_Done.Parent; }
+                else { L_Node = L_Node.Parent; }
             }
             return null;
         }
@@ -521,73 +520,73 @@ namespace callalio.explorer.windows
         }
         public static ClassTable getTable(TreeNode iNode)
         {
-            TreeNode L_Done = iNode;
+            TreeNode L_Node = iNode;
             // A favorite node takes priority. The cast throws InvalidCastException if that
             // favorite's Tag is not a ClassTable.
-            if (L_Done != null && L_Done.Tag != null && L_Done.Tag is ClassFav) {
-                return (ClassTable)((ClassFav)L_Done.Tag).Tag;
+            if (L_Node != null && L_Node.Tag != null && L_Node.Tag is ClassFav) {
+                return (ClassTable)((ClassFav)L_Node.Tag).Tag;
             }
-            while (L_Done != null) {
-                if (L_Done.Tag != null && L_Done.Tag is ClassTable)
+            while (L_Node != null) {
+                if (L_Node.Tag != null && L_Node.Tag is ClassTable)
                 {
-                    return (ClassTable)L_Done.Tag;
+                    return (ClassTable)L_Node.Tag;
                 }
-                else { L_Done = L_Done.Parent; }
+                else { L_Node = L_Node.Parent; }
             }
             return null;
         }
         public static ClassTable getTable(ListViewItem iNode)
         {
-            ListViewItem L_Done = iNode;
+            ListViewItem L_Item = iNode;
             // iNode must not be null; only a direct ClassTable tag is returned, and parents are
             // not searched.
-            if (L_Done.Tag != null && L_Done.Tag is ClassTable) { return (ClassTable)L_Done.Tag; }
+            if (L_Item.Tag != null && L_Item.Tag is ClassTable) { return (ClassTable)L_Item.Tag; }
             return null;
         }
         public static ClassItem getItem(TreeNode iNode)
         {
-            TreeNode L_Done = iNode;
+            TreeNode L_Node = iNode;
             // This accepts a favorite only when its Tag is a ClassItem; otherwise it falls through
             // to the parent walk.
-            if (L_Done != null && L_Done.Tag != null && L_Done.Tag is ClassFav && ((ClassFav)L_Done.Tag).Tag!=null && ((ClassFav)L_Done.Tag).Tag is ClassItem)
+            if (L_Node != null && L_Node.Tag != null && L_Node.Tag is ClassFav && ((ClassFav)L_Node.Tag).Tag!=null && ((ClassFav)L_Node.Tag).Tag is ClassItem)
             {
-                return (ClassItem)((ClassFav)L_Done.Tag).Tag;
+                return (ClassItem)((ClassFav)L_Node.Tag).Tag;
             }
-            while (L_Done != null)
+            while (L_Node != null)
             {
-                if (L_Done.Tag != null && L_Done.Tag is ClassItem)
+                if (L_Node.Tag != null && L_Node.Tag is ClassItem)
                 {
-                    return (ClassItem)L_Done.Tag;
+                    return (ClassItem)L_Node.Tag;
                 }
-                else { L_Done = L_Done.Parent; }
+                else { L_Node = L_Node.Parent; }
             }
             return null;
         }
         public static ClassFav getFav(TreeNode iNode)
         {
-            TreeNode L_Done = iNode;
-            while (L_Done != null)
+            TreeNode L_Node = iNode;
+            while (L_Node != null)
             {
-                if (L_Done.Tag != null && L_Done.Tag is ClassFav)
+                if (L_Node.Tag != null && L_Node.Tag is ClassFav)
                 {
-                    return (ClassFav)L_Done.Tag;
+                    return (ClassFav)L_Node.Tag;
                 }
-                else { L_Done = L_Done.Parent; }
+                else { L_Node = L_Node.Parent; }
             }
             return null;
         }
         public static Boolean getFavUnder(TreeNode iNode)
         {
-            TreeNode L_Done = iNode;
-            while (L_Done != null)
+            TreeNode L_Node = iNode;
+            while (L_Node != null)
             {
                 // Membership is decided by node text, so any ancestor captioned "Favorites"
                 // counts.
-                if (L_Done.Text== "Favorites")
+                if (L_Node.Text== "Favorites")
                 {
                     return true;
                 }
-                else { L_Done = L_Done.Parent; }
+                else { L_Node = L_Node.Parent; }
             }
             return false;
         }
@@ -598,10 +597,9 @@ namespace callalio.explorer.windows
         /// </summary>
         public static String setTemp(String iFileName, String iContent)
         {
-            String Path = iFileName;
-            Path = System.IO.Path.GetTempPath() + Path;
-            System.IO.File.WriteAllText(Path, iContent, Encoding.UTF8);
-            return Path;
+            String L_Path = System.IO.Path.GetTempPath() + iFileName;
+            System.IO.File.WriteAllText(L_Path, iContent, Encoding.UTF8);
+            return L_Path;
         }
 
         public static void clearTemp()
@@ -659,11 +657,11 @@ namespace callalio.explorer.windows
             }
             return L_Node.Clone() as TreeNode;
         }
-        public static DataTable getSort(DataTable iTable, String iFiledName)
+        public static DataTable getSort(DataTable iTable, String iFieldName)
         {
             // The sort expression is set on the caller's DefaultView as well. ToTable returns a
             // sorted copy, and the rows in the input table keep their order.
-            iTable.DefaultView.Sort = iFiledName;
+            iTable.DefaultView.Sort = iFieldName;
             iTable = iTable.DefaultView.ToTable();
             return iTable;
         }
