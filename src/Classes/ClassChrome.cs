@@ -27,8 +27,6 @@ namespace callalio.explorer.windows.Classes
 
         public ClassChrome(string iURL, int iDelay)
         {
-            Guid g = Guid.NewGuid();
-            this.UID = g.ToString();
             this.UID = Guid.NewGuid().ToString();
 
             ChromeOptions options = new ChromeOptions();
@@ -60,8 +58,7 @@ namespace callalio.explorer.windows.Classes
 
         public ClassChrome(string iURL)
         {
-            Guid g = Guid.NewGuid();
-            this.UID = g.ToString();
+            this.UID = Guid.NewGuid().ToString();
 
             ChromeOptions options = new ChromeOptions();
             ChromeDriverService service = ChromeDriverService.CreateDefaultService();
@@ -102,12 +99,12 @@ namespace callalio.explorer.windows.Classes
         }
 
         /// <summary>
-        /// Returns the text of the first element with the given id, or iDeafult when none is found
+        /// Returns the text of the first element with the given id, or iDefault when none is found
         /// or the lookup fails.
         /// </summary>
-        public string getValue(string iId,string iDeafult)
+        public string getValue(string iId,string iDefault)
         {
-            string r = iDeafult;
+            string r = iDefault;
             try
             {
                 // An empty result makes indexing throw; the catch then returns the default

@@ -8,7 +8,6 @@ using Newtonsoft.Json.Linq;
 using Newtonsoft;
 using System.Xml.Linq;
 using System.Drawing;
-using System.Linq;
 using System.Text.RegularExpressions;
 using System.Web;
 
@@ -58,11 +57,11 @@ namespace callalio.explorer.windows.Classes
             row = null;
             // The lower-cased Base64 of the link becomes the sys_id, which also names the cache
             // file, so the same link always maps to the same cache.
-            sys_id = ClassGlobal.Base64Encode(iLink).ToString().ToLower();
+            sys_id = ClassGlobal.Base64Encode(iLink).ToLower();
             name = iLink.Replace("https://", "").Replace(".service-now.com", "").Replace("http://", "");
-            link = iLink.ToString();
-            username = iUsername.ToString();
-            password = iPassword.ToString();
+            link = iLink;
+            username = iUsername;
+            password = iPassword;
         }
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using Newtonsoft;
-using System.Linq;
 using System.Web;
 using System.Diagnostics;
 
@@ -71,11 +70,11 @@ namespace callalio.explorer.windows.Classes
         }
 
         /// <summary>
-        /// Returns iDeafult if no element has that id or reading it fails.
+        /// Returns iDefault if no element has that id or reading it fails.
         /// </summary>
-        public string getValue(string iId, string iDeafult)
+        public string getValue(string iId, string iDefault)
         {
-            string iValue = iDeafult;
+            string iValue = iDefault;
             try
             {
                 IWebElement iSTDout = driver.FindElements(By.Id(iId))[0];

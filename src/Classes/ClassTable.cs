@@ -7,7 +7,6 @@ using System.IO;
 using Newtonsoft.Json.Linq;
 using Newtonsoft;
 using System.Xml.Linq;
-using System.Linq;
 using System.Web;
 
 namespace callalio.explorer.windows.Classes
