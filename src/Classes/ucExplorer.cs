@@ -460,11 +460,11 @@ namespace callalio.explorer.windows.Classes
                 // or a ClassTable.
                 if (List.SelectedItems[0].Tag is string)
                 {
-                    s.name = (List.SelectedItems[0].Tag as string).ToString();
+                    s.name = List.SelectedItems[0].Tag as string;
                 }
                 if (List.SelectedItems[0].Tag is ClassTable)
                 {
-                    s.name = (List.SelectedItems[0].Tag as ClassTable).name.ToString();
+                    s.name = (List.SelectedItems[0].Tag as ClassTable).name;
                     s.Table = (List.SelectedItems[0].Tag as ClassTable);
                 }
                 OnSelectionChange(s);
@@ -482,7 +482,7 @@ namespace callalio.explorer.windows.Classes
             if (e.Node != null && e.Node.Tag is ClassTable)
             {
                 SelectionChangeEventArgs vTable = new SelectionChangeEventArgs();
-                vTable.name = (e.Node.Tag as ClassTable).name.ToString();
+                vTable.name = (e.Node.Tag as ClassTable).name;
                 vTable.Table = (e.Node.Tag as ClassTable);
                 OnSelectionChange(vTable);
             }

@@ -44,7 +44,6 @@ namespace callalio.explorer.windows.Forms {
             vWorker.WorkerReportsProgress = true;
             vWorker.WorkerSupportsCancellation = true;
             vWorker.DoWork += (object s, DoWorkEventArgs args) => {
-                BackgroundWorker dWorker = s as BackgroundWorker;
                 ClassLink dLink = args.Argument as ClassLink;
 
                 // An exception thrown here reaches RunWorkerCompleted as args.Error. The result is
@@ -104,7 +103,6 @@ namespace callalio.explorer.windows.Forms {
 
 
             vWorker.DoWork += ( object s, DoWorkEventArgs args ) => {
-                BackgroundWorker dWorker = s as BackgroundWorker;
                 ClassLink dLink = args.Argument as ClassLink;
 
                 ClassGlobal.doConnect( dLink );

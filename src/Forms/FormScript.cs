@@ -169,7 +169,7 @@ namespace callalio.explorer.windows.Forms {
           }
         }
       }
-      if (sender == doMenuRunAll || sender == doMenuRunAll) {
+      if (sender == doMenuRunAll) {
         if (Script != null && !BWScript.IsBusy) {
           var script = (tabControl2.SelectedTab.Controls[0] as ucScript).getScript();
           if (String.IsNullOrEmpty(script)) {

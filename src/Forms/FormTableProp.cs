@@ -9,8 +9,8 @@ namespace callalio.explorer.windows.Forms
     public partial class FormTableProp : Form
     {
 
-        private callalio.explorer.windows.Classes.ClassLink Server = null;
-        private callalio.explorer.windows.Classes.ClassTable Table = null;
+        private ClassLink Server = null;
+        private ClassTable Table = null;
 
         public FormTableProp()
         {
@@ -21,7 +21,7 @@ namespace callalio.explorer.windows.Forms
             ListProp_Resize(null, null);
         }
 
-        public FormTableProp(callalio.explorer.windows.Classes.ClassTable iTable, callalio.explorer.windows.Classes.ClassLink iServer)
+        public FormTableProp(ClassTable iTable, ClassLink iServer)
         {
             InitializeComponent();
             ListFields_Resize(null, null);
@@ -48,7 +48,7 @@ namespace callalio.explorer.windows.Forms
             ListProp_Resize(null, null);
 
             // Table and Server are taken from the node only when its Tag holds a ClassTable.
-            if (iValue != null && iValue.Tag != null && iValue.Tag is callalio.explorer.windows.Classes.ClassTable)
+            if (iValue != null && iValue.Tag != null && iValue.Tag is ClassTable)
             {
                 Table = ClassGlobal.getTable(iValue);
                 Server = ClassGlobal.getLink(iValue);
@@ -70,10 +70,8 @@ namespace callalio.explorer.windows.Forms
 
         public void setInfo(string iTableName)
         {
-            String Table = iTableName;
-
             setInfo();
-            this.Text = String.Format("{0} - table", Table);
+            this.Text = String.Format("{0} - table", iTableName);
         }
 
         /// <summary>
@@ -96,17 +94,17 @@ namespace callalio.explorer.windows.Forms
 
             DataTable newTable = view.ToTable();
 
-            foreach( DataColumn row in newTable.Columns ) {
+            foreach( DataColumn column in newTable.Columns ) {
                 ListViewItem Item = new ListViewItem();
-                Item.Text = row.ColumnName;
-                Item.ToolTipText = row.ColumnName + ": " + Table.row[row.ColumnName];
-                Item.SubItems.Add(Table.row[row.ColumnName].ToString());
+                Item.Text = column.ColumnName;
+                Item.ToolTipText = column.ColumnName + ": " + Table.row[column.ColumnName];
+                Item.SubItems.Add(Table.row[column.ColumnName].ToString());
 
-                if (0 <= row.ColumnName.IndexOf("sys"))
+                if (0 <= column.ColumnName.IndexOf("sys"))
                 {
                     ListProp.Groups["sys"].Items.Add(Item);
                 }
-                else if (0 <= row.ColumnName.IndexOf("access"))
+                else if (0 <= column.ColumnName.IndexOf("access"))
                 {
                     ListProp.Groups["access"].Items.Add(Item);
                 }
@@ -288,7 +286,6 @@ namespace callalio.explorer.windows.Forms
             // The settings URL template has {link} and {table} placeholders, filled with the
             // server link and the table name.
             var url = global::callalio.explorer.windows.Properties.Settings.Default.BrowersTableConfig
-                .ToString()
                 .Replace("{link}", Server.link)
                 .Replace("{table}", Table.name);
             ClassGlobal.doOpenURL(url);
@@ -297,7 +294,6 @@ namespace callalio.explorer.windows.Forms
         private void doViewData_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             var url = global::callalio.explorer.windows.Properties.Settings.Default.BrowersTableList
-                .ToString()
                 .Replace("{link}", Server.link)
                 .Replace("{table}", Table.name);
             ClassGlobal.doOpenURL(url);
